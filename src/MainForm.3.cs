@@ -1,0 +1,1062 @@
+using System;
+using System.IO;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Threading;
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using System.Reflection;
+using Microsoft.Win32;
+using System.Management;
+using Newtonsoft.Json;
+
+namespace Website_Emails_Extractor
+{
+    public partial class MainForm : Form
+    {
+        private void DoWork(object o)
+        {
+            int threadindex = (int)o;
+
+            try
+            {
+                while (GlobalVariables.StopState == false)
+                {
+                    lock (objLock)
+                    {
+                        if (UrlsListwithdiggLevel.Count > 0)
+                        {
+                            WS[threadindex].URL = UrlsListwithdiggLevel[0].Value;
+                            WS[threadindex].DiggLevel = UrlsListwithdiggLevel[0].Key;
+                            UrlsListwithdiggLevel.Remove(UrlsListwithdiggLevel[0]);
+                        }
+                        else
+                        {
+                            WS[threadindex].URL = "";
+                            break;
+                        }
+                    }
+
+                    if (GlobalVariables.StopState == true)
+                        break;
+
+                    if (WS[threadindex].URL != "")
+                    {
+                        WS[threadindex].GetPageSource();
+
+                        lock (objLock)
+                        {
+                            WE[threadindex].Download = WS[threadindex].Source;
+                            WE[threadindex].url = WS[threadindex].URL;
+
+                            WU[threadindex].DiggLevel = WS[threadindex].DiggLevel;
+                            WU[threadindex].PageDownload = WS[threadindex].Source;
+                            WU[threadindex].GlobalURL = WS[threadindex].URL;
+                        }
+                        WE[threadindex].Extract_Emails();
+
+                        if (VarSearchType != SearchType.SameWebpage)
+                            if (WU[threadindex].DiggLevel > 0)
+                                WU[threadindex].Extract_URLs(ref UrlsListwithdiggLevel, WU[threadindex].DiggLevel);
+
+                        if (SettingForm.autoSave)
+                        {
+                            if (runningTime >= SettingForm.timeCounter)
+                            {
+                                lock (objLock)
+                                {
+                                    autoSaveFile();
+                                }
+                            }
+                        }
+                    }
+
+                    lock (objLock)
+                    {
+                        if (GlobalVariables.StopState == true)
+                            break;
+
+                        url_status.Invoke(new MethodInvoker(() =>
+                        {
+                            while ( GlobalVariables.PauseState )
+                                 Application.DoEvents();   
+                        }));
+
+                        if (GlobalVariables.StopState == true)
+                            break;
+
+                        if (WE[threadindex].url != "" && WE[threadindex].url != null)
+                        {
+                            url_status.Invoke(new MethodInvoker(() =>
+                            {
+                                if (WE[threadindex].listviewitem.Count > 0)
+                                {
+                                    lstURLsList.Items.Add((lstURLsList.Items.Count + 1).ToString(), 5);
+                                    lstURLsList.Items[lstURLsList.Items.Count - 1].SubItems.Add(WS[threadindex].URL.ToString());
+                                    lstURLsList.Items[lstURLsList.Items.Count - 1].SubItems.Add(WE[threadindex].listviewitem.Count.ToString());
+                                    lstURLsList.EnsureVisible(lstURLsList.Items.Count - 1);
+                                    addinlistview(WE[threadindex].listviewitem, WE[threadindex].url);
+                                }
+                                else
+                                {
+                                    lstURLsList.Items.Add((lstURLsList.Items.Count + 1).ToString(), 5);
+                                    lstURLsList.Items[lstURLsList.Items.Count - 1].SubItems.Add(WS[threadindex].URL.ToString());
+                                    lstURLsList.Items[lstURLsList.Items.Count - 1].SubItems.Add("0");
+                                    lstURLsList.EnsureVisible(lstURLsList.Items.Count - 1);
+                                }
+                                
+                                url_status.Text = WE[threadindex].url;
+                                urlscan_label.Text = (urlCtr++).ToString();
+                                urlinQ_label.Text = UrlsListwithdiggLevel.Count.ToString();
+                             }));
+                        }
+
+                        if (GlobalVariables.StopState == true)
+                            break;
+
+                        if (URLsList.Count == 0)
+                        {
+                            if (VarSearchType == SearchType.SameWebpage)
+                            {
+
+                                url_status.Invoke(new MethodInvoker(() =>
+                                    {
+                                        emailsAdd_listView.Refresh();
+                                        Application.DoEvents();
+                                    }));
+                             
+                                 GlobalVariables.StopState = true;
+
+                            }
+                        }
+                            
+                    }                                
+                }
+            }
+            catch { }
+            finally
+            {
+                try
+                {
+                    if (threadindex <= NumThreads)
+                    {
+                        if (doneEvent[threadindex] != null)
+                            doneEvent[threadindex].Set();
+                    }
+                }
+                catch { }
+            }
+        }
+
+        private void ExtractFunctionsWithURL()
+        {
+            if (GlobalVariables.StopState) return;
+            if (DownLoadString != null && DownLoadString != "")
+            {
+                if (DownLoadString.IndexOf('@') > 0)
+                {
+                    thread1.RunWorkerAsync();
+                    thread2.RunWorkerAsync();
+                }
+
+                while (thread1.IsBusy || thread2.IsBusy)
+                    Application.DoEvents();
+
+                statusStrip1.Invoke(new MethodInvoker(() =>
+                {
+                    urlinQ_label.Text = URLsList.Count.ToString();
+
+                }));
+            }
+        }
+
+        private void numericUpDown1_ValueChanged(object sender, EventArgs e)
+        {
+            if (GlobalVariables.IsBusy) return;
+            GlobalListsClass.DiggLevel = (int)levelCountURL.Value;
+            levelCountSE.Value = levelCountURL.Value;
+        }
+
+        private void searchduplicates_checkBox_CheckedChanged(object sender, EventArgs e)
+        {
+            if (GlobalVariables.IsBusy) return;
+            GlobalListsClass.SearchDuplicate = chkDuplicateEmailsURL.Checked;
+            chkDuplicateEmailsSE.Checked = chkDuplicateEmailsURL.Checked;
+        }
+
+        private void urlAddURL_button_MouseClick(object sender, MouseEventArgs e)
+        {
+            contextMenuStrip1.Show(urlAddURL_button, e.X, e.Y); 
+        }
+
+        private void addURLToListToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            addURLToList();
+        }
+
+        private void addURLToList()
+        {
+            if (!GlobalVariables.IsBusy)
+            {
+                try
+                {
+                    GlobalVariables.IsBusy = true;
+                    whenBusy();
+                    int tt = 0;
+                    AddURL(URL_textBox.Text, ref tt);
+
+                    if (tt == 0)
+                    {
+                        Nobugz.PatchMsgBox(lstAlertBox.Items[42].ToString());
+                        MessageBox.Show(lstAlertBox.Items[21].ToString(), lstAlertBox.Items[36].ToString(),
+                            MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    }
+                    else
+                        URL_textBox.Text = "http://"; 
+                    URL_textBox.SelectionStart = URL_textBox.Text.Length;
+                }
+                finally
+                {
+                    GlobalVariables.IsBusy = false;
+                    whenNotBusy();
+                }
+            }
+            else
+                WaitProcessBusy();
+        }
+
+        private void addToListStartExtractingToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (!GlobalVariables.IsBusy)
+            {
+                addURLToList();
+                StartSearch();
+            }
+            else
+            {
+                WaitProcessBusy();
+            }
+          
+        }
+
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            timeElapsed = DateTime.Now.Subtract(startTime);
+            timeElapsed = new TimeSpan(timeElapsed.Hours, timeElapsed.Minutes, timeElapsed.Seconds);
+            timeelapsed_label.Text = timeElapsed.ToString();
+
+
+            if(SettingForm.autoSave)
+            {
+                runningTime++;
+            }
+            
+        }
+
+        private void deleteonebyone(ListView lstUrl)
+        {
+            if (GlobalVariables.IsBusy)
+            {
+                WaitProcessBusy();
+            }
+            else
+            {
+                if (lstUrl.Items.Count == 0)
+                {
+                    Nobugz.PatchMsgBox(lstAlertBox.Items[42].ToString());
+                    MessageBox.Show(lstAlertBox.Items[34].ToString(), lstAlertBox.Items[35].ToString(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
+                }
+                try
+                {
+                    GlobalVariables.IsBusy = true;
+                    whenBusy();
+                    if (lstUrl.SelectedItems.Count > 0)
+                    {
+                        foreach (ListViewItem item in lstUrl.SelectedItems)
+                            item.Remove();
+                    }
+                }
+                finally
+                {
+                    GlobalVariables.IsBusy = false;
+                    whenNotBusy();
+                }
+            }
+        }
+
+        private void button2_Click(object sender, EventArgs e)
+        {
+            deleteonebyone(urls_listBox);
+        }
+
+        private void URL_textBox_Enter(object sender, EventArgs e)
+        {
+            URL_textBox.BackColor = Color.LightYellow;
+        }
+
+        private void URL_textBox_Leave(object sender, EventArgs e)
+        {
+            URL_textBox.BackColor = Color.White;
+        }
+
+        private void btnUpdateSE_Click(object sender, EventArgs e)
+        {
+            GlobalVariables.IsBusy = true;
+            whenBusy();
+            try
+            {
+                bool checkAll = false;
+                if (chkSelAll.Checked)
+                {
+                    checkAll = true;
+                }
+
+                updateprocesspanel.Visible = true;
+                tableLayoutPanel18.RowStyles[3].Height = 38;
+                Thread update1 = new Thread(Update_Engines);
+                update1.Start();
+
+                while (update1 != null && update1.IsAlive && update1.ThreadState == System.Threading.ThreadState.Running)
+                    Application.DoEvents();
+
+                update1 = null;
+
+                RegistryKey registrykey5 = GlobalRegistry.OpenRegistry();
+                RegistryKey registrykey1 = null;
+                try
+                {
+                    registrykey1 = registrykey5.OpenSubKey("Extensions", true);
+                    if (registrykey1 == null)
+                        registrykey1 = registrykey5.CreateSubKey("Extensions");
+
+                    WebPageSource ws = new WebPageSource();
+                    string strk = ws.GetPageSource("http://www.vendor-updates.example/extensionupdate.nbt", false);
+                    ws = null;
+
+                    if (strk != "")
+                    {
+                        string[] temp_arrl;
+                        string[] temp_arr = new string[] { "\n", "\r", "\r\n", "\t", " " };
+                        temp_arrl = strk.Split(temp_arr, StringSplitOptions.RemoveEmptyEntries);
+                        strk = "";
+                        foreach (string smaller in temp_arrl) strk += smaller + " ";
+                        registrykey1.SetValue("keywords", strk);
+                    }
+                    else
+                        registrykey1.SetValue("keywords", ".htm .html .asp .aspx .php .xml, .jsp");
+                    registrykey1.Close();
+
+                }
+                catch
+                {
+                    if(registrykey1 != null)
+                     registrykey1.SetValue("keywords", ".htm .html .asp .aspx .php .xml, .jsp");
+                }
+                finally
+                {
+                    if (registrykey1 != null)
+                        registrykey1.Close();
+                    registrykey5.Close();
+                }
+
+                GlobalListsClass.FillSearchEngines(ref lstSearchEngines);
+                if (checkAll == true)
+                {
+                    chkSelAll.Checked = true;
+                }
+            }
+            catch
+            {
+                ShowMessagee();
+            }
+            finally
+            {
+                GlobalVariables.IsBusy = false;
+                whenNotBusy();
+                tableLayoutPanel18.RowStyles[3].Height = 0;
+                updateprocesspanel.Visible = false;      
+            }
+            
+        }
+
+        private void Set_Engine_Registry(string key, string s00, string s11, string s22, string s33, string s44, string s55)
+        {
+            RegistryKey registry1 = Registry.CurrentUser;
+            registry1 = registry1.OpenSubKey("Software", true);
+            RegistryKey registry2 = registry1.OpenSubKey("sengines", true);
+            if (registry2 == null)
+                registry2 = registry1.CreateSubKey("sengines");
+
+            RegistryKey RegistryKey1;
+
+                RegistryKey1 = registry2;
+                RegistryKey1 = RegistryKey1.CreateSubKey(key);
+                RegistryKey1.SetValue("s0", s00);
+                RegistryKey1.SetValue("s1", s11);
+                RegistryKey1.SetValue("s2", s22);
+                RegistryKey1.SetValue("s3", s33);
+                RegistryKey1.SetValue("s4", s44);
+                RegistryKey1.SetValue("s5", s55);
+                RegistryKey1.SetValue("type", "1");
+                RegistryKey1.Close();
+                registry2.Close();
+
+        }
+
+        private void Update_Engines()
+        {
+            
+            try
+            {
+                string key = "";
+                string s0, s1, s2, s3, s4, s5;
+                int x = 0;
+                int x1 = 0;
+                string myInData_string = "";
+
+                WebPageSource wp = new WebPageSource();
+                myInData_string = wp.GetPageSource("http://www.vendor-updates.example/searchengineupdate.xtr", false);
+                wp = null;
+
+                if (myInData_string.Trim() != "")
+                {
+                    while (myInData_string.IndexOf("key=") >= 0)
+                    {
+                        s0 = "";
+                        s1 = "";
+                        s2 = "";
+                        s3 = "";
+                        s4 = "";
+                        s5 = "";
+
+                        x = myInData_string.IndexOf("key=") + ("key=").Length;
+                        x1 = myInData_string.IndexOf("\r\n");
+                        if (x1 > x)
+                            key = myInData_string.Substring(x, x1 - x);
+
+                        myInData_string = myInData_string.Substring(x1 + 2);
+
+                        x = myInData_string.IndexOf("s0=") + ("s0=").Length;
+                        x1 = myInData_string.IndexOf("\r\n");
+                        if (x1 > x)
+                            s0 = myInData_string.Substring(x, x1 - x);
+
+                        myInData_string = myInData_string.Substring(x1 + 2);
+
+                        x = myInData_string.IndexOf("s1=") + ("s1=").Length;
+                        x1 = myInData_string.IndexOf("\r\n");
+                        if (x1 > x)
+                            s1 = myInData_string.Substring(x, x1 - x);
+
+                        myInData_string = myInData_string.Substring(x1 + 2);
+
+                        x = myInData_string.IndexOf("s2=") + ("s2=").Length;
+                        x1 = myInData_string.IndexOf("\r\n");
+                        if (x1 > x)
+                            s2 = myInData_string.Substring(x, x1 - x);
+
+                        myInData_string = myInData_string.Substring(x1 + 2);
+
+                        x = myInData_string.IndexOf("s3=") + ("s3=").Length;
+                        x1 = myInData_string.IndexOf("\r\n");
+                        if (x1 > x)
+                            s3 = myInData_string.Substring(x, x1 - x);
+
+                        myInData_string = myInData_string.Substring(x1 + 2);
+
+                        x = myInData_string.IndexOf("s4=") + ("s4=").Length;
+                        x1 = myInData_string.IndexOf("\r\n");
+                        if (x1 > x)
+                            s4 = myInData_string.Substring(x, x1 - x);
+
+                        myInData_string = myInData_string.Substring(x1 + 2);
+
+                        x = myInData_string.IndexOf("s5=") + ("s5=").Length;
+                        x1 = myInData_string.IndexOf("\r\n");
+                        if (x1 > x)
+                            s5 = myInData_string.Substring(x, x1 - x);
+
+                        myInData_string = myInData_string.Substring(x1 + 2);
+
+                        Set_Engine_Registry(key, s0, s1, s2, s3, s4, s5);
+                    }
+                }
+                else
+                    ShowMessagee();
+            }
+            catch
+            {
+                ShowMessagee();
+            }
+        }
+
+        private void ShowMessagee()
+        {
+                Nobugz.PatchMsgBox(lstAlertBox.Items[42].ToString());
+                MessageBox.Show(lstAlertBox.Items[16].ToString(), lstAlertBox.Items[17].ToString(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        }
+
+        private void addKeysToList()
+        {
+            try
+            {
+                string s = txtKeyWords.Text.Trim().ToString();
+                if (s == "")
+                {
+                    Nobugz.PatchMsgBox(lstAlertBox.Items[46].ToString());
+                    MessageBox.Show(lstAlertBox.Items[12].ToString(), lstAlertBox.Items[16].ToString(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
+                }
+
+                char[] split1 = { ';', ',' };
+
+                if (s.EndsWith(";"))
+                    s = s.TrimEnd(split1);
+
+                string[] newItems = s.Split(split1);
+
+                string temp_s;
+
+                foreach (string temp_s1 in newItems)
+                {
+                    temp_s = Regex.Replace(temp_s1.Trim(), @"\s+", " ");
+                    if (!lstKeyWords.Items.ContainsKey(temp_s))
+                    {
+                        lstKeyWords.Items.Add(temp_s, temp_s, 0);
+
+                    }
+
+                }
+            }
+            catch
+            { }
+        }
+
+        private void btnAddKeywords_Click(object sender, EventArgs e)
+        {
+            addKeysToList();
+        }
+
+        private void urls_listBox_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyValue == 46)
+                deleteonebyone(urls_listBox);
+        }
+
+        private void chkSelAll_CheckedChanged(object sender, EventArgs e)
+        {
+            if (!directClick) return;
+            foreach (ListViewItem lst in lstSearchEngines.Items)
+            {
+                lst.Checked = chkSelAll.Checked;
+            }
+        }
+
+        private void lstSearchEngines_ItemChecked(object sender, ItemCheckedEventArgs e)
+        {
+            if (!e.Item.Checked)
+            {
+                directClick = false;
+                chkSelAll.Checked = false;
+                directClick = true;
+            }
+            if (lstSearchEngines.CheckedItems.Count == lstSearchEngines.Items.Count)
+            {
+                chkSelAll.Checked = true;
+            }
+        }
+
+        private void txtKeyWords_Enter(object sender, EventArgs e)
+        {
+            txtKeyWords.BackColor = Color.LightYellow;
+        }
+
+        private void txtKeyWords_Leave(object sender, EventArgs e)
+        {
+            txtKeyWords.BackColor = Color.White;
+        }
+
+        private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void lstSearchEngines_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyValue == 46)
+                deleteonebyone(lstSearchEngines);
+        }
+
+        private void lstKeyWords_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyValue == 46)
+                deleteonebyone(lstKeyWords);
+        }
+
+        private void chkDuplicateEmailsSE_CheckedChanged(object sender, EventArgs e)
+        {
+            chkDuplicateEmailsURL.Checked = chkDuplicateEmailsSE.Checked;
+            if (GlobalVariables.IsBusy) return;
+            Listuniqueoruplicate();
+        }
+
+        private void levelCountSE_ValueChanged(object sender, EventArgs e)
+        {
+            if (GlobalVariables.IsBusy) return;
+            GlobalListsClass.DiggLevel = (int)levelCountSE.Value;
+            levelCountURL.Value = levelCountSE.Value;
+        }
+
+        private void processCountSE_ValueChanged(object sender, EventArgs e)
+        {
+            if (GlobalVariables.IsBusy) return;
+            processCountURL.Value = processCountSE.Value;
+        }
+
+        private void processCountURL_ValueChanged(object sender, EventArgs e)
+        {
+            if (GlobalVariables.IsBusy) return;
+            processCountSE.Value = processCountURL.Value;
+        }
+
+        private void url_status_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            if (IsWebAddress(url_status.Text))
+                WebFunctionClass.URLOPEN(url_status.Text);
+        }
+
+        private static bool IsWebAddress(string url)
+        {
+            Uri uri;
+            return Uri.TryCreate(url, UriKind.Absolute, out uri)
+                && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps);
+        }
+
+        private void urlAddURL_button_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void addinlistview(List<string> emails, string url)
+        {
+            try
+            {
+                string temp_s = "";
+                int i = 0;
+                emailsAdd_listView.Invoke(new MethodInvoker(() =>
+                {
+                    i = emailsAdd_listView.Items.Count;
+                }));
+
+                foreach (string s in emails)
+                {
+                    Application.DoEvents();
+                    temp_s = s;
+
+                    if (IsEmailValid(temp_s, GlobalListsClass.BlockEmail_List, GlobalListsClass.MustEmail_List) == true)
+                    {
+                        EmailsList.Add(temp_s);
+                        emailsAdd_listView.Invoke(new MethodInvoker(() =>
+                            {
+                                if (!emailsAdd_listView.Items.ContainsKey(temp_s))
+                                {
+                                    emailsAdd_listView.Items.Add(temp_s, (i + 1).ToString(), 0);
+                                    emailsAdd_listView.Items[i].SubItems.Add(temp_s);
+                                    emailsAdd_listView.Items[i].SubItems.Add(url);
+                                    emailsAdd_listView.Items[i].SubItems.Add("1");
+                                    emailsAdd_listView.EnsureVisible(i);
+                                    i++;
+                                    email_label.Text = i.ToString();
+                                    emailsAdd_listView.EnsureVisible(i - 1);
+                                }
+                                else
+                                {
+                                    if (!chkDuplicateEmailsURL.Checked)
+                                    {
+                                        emailsAdd_listView.Items[temp_s].SubItems[3].Text = (Convert.ToInt32(emailsAdd_listView.Items[temp_s].SubItems[3].Text) + 1).ToString();
+                                    }
+                                    else
+                                    {
+                                        emailsAdd_listView.Items.Add(temp_s, (i + 1).ToString(), 0);
+                                        emailsAdd_listView.Items[i].SubItems.Add(temp_s);
+                                        emailsAdd_listView.Items[i].SubItems.Add(url);
+                                        emailsAdd_listView.Items[i].SubItems.Add("1");
+                                        emailsAdd_listView.EnsureVisible(i);
+                                        i++;
+                                        email_label.Text = i.ToString();
+                                        emailsAdd_listView.EnsureVisible(i - 1);
+                                    }
+                                }
+                                total_emails.Text = EmailsList.Count.ToString();
+                            }));
+                    }
+                }
+            }
+            catch
+            { }
+        }
+
+        private void btn_pause_Click(object sender, EventArgs e)
+        {
+            if (!GlobalVariables.PauseState)
+            {
+                url_status.Invoke(new MethodInvoker(() =>
+                {
+                    btn_pause.SendToBack();
+                    btnResume.BringToFront();
+                    btn_pause.Visible = false;
+                    btnResume.Visible = true;
+                    Application.DoEvents();
+                }));
+                GlobalVariables.PauseState = true;
+            }
+            while (GlobalVariables.PauseState)
+            {
+                Application.DoEvents();
+            }
+        }
+
+        private void btnResume_Click(object sender, EventArgs e)
+        {
+            if (GlobalVariables.PauseState)
+            {
+                btnResume.SendToBack();
+                btn_pause.BringToFront();
+                btn_pause.Visible = true;
+                btnResume.Visible = false;
+                GlobalVariables.PauseState = false;
+            }
+        }
+
+        private void toolStripMenuItem4_Click(object sender, EventArgs e)
+        {
+            Form aboutBox1 = new AboutBox1();
+            aboutBox1.ShowDialog();
+        }
+
+        private void onlineHelpToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            WebFunctionClass.URLOPEN(GlobalVariables.Help);
+        }
+
+        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            BUY();
+        }
+
+        private void toolStripMenuItem2_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void helpCheckUpdate_Click(object sender, EventArgs e)
+        {
+         
+        }
+
+        private void tlbSaveWords_Click(object sender, EventArgs e)
+        {
+
+            if (GlobalVariables.IsBusy)
+            {
+                WaitProcessBusy();
+            }
+            else
+            {
+                if (urls_listBox.Items.Count == 0)
+                {
+                    Nobugz.PatchMsgBox(lstAlertBox.Items[42].ToString());
+                    MessageBox.Show(lstAlertBox.Items[22].ToString(), lstAlertBox.Items[35].ToString(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
+                }
+                savedlg.FileName = "";
+                savedlg.Filter = "Text File (*.txt)|*.txt";
+                savedlg.DefaultExt = ".txt";
+                savedlg.ShowDialog();
+
+                string FileName = savedlg.FileName;
+                if (FileName == "")
+                    return;
+                FileStream fileStream1 = null;
+                StreamWriter streamWriter1 = null;
+                try
+                {
+                    fileStream1 = new FileStream(FileName, FileMode.Create, FileAccess.Write);
+                    streamWriter1 = new StreamWriter(fileStream1);
+                    foreach (ListViewItem item in urls_listBox.Items)
+                        streamWriter1.WriteLine(item.Name);
+                    Nobugz.PatchMsgBox(lstAlertBox.Items[42].ToString());
+                    MessageBox.Show(lstAlertBox.Items[38].ToString(), lstAlertBox.Items[37].ToString(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+                finally
+                {
+                    if (streamWriter1 != null) streamWriter1.Close();
+                    if (fileStream1 != null) fileStream1.Close();
+                }
+            }
+        }
+
+        private void tlbRemoveSelWords_Click(object sender, EventArgs e)
+        {
+            deleteonebyone(urls_listBox);
+        }
+
+        private void tlbClearWords_Click(object sender, EventArgs e)
+        {
+
+            if (GlobalVariables.IsBusy)
+            {
+                WaitProcessBusy();
+            }
+            else
+            {
+                if (urls_listBox.Items.Count == 0)
+                {
+                    Nobugz.PatchMsgBox(lstAlertBox.Items[42].ToString());
+                    MessageBox.Show(lstAlertBox.Items[34].ToString(), lstAlertBox.Items[35].ToString(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
+                }
+                try
+                {
+                    GlobalVariables.IsBusy = true;
+                    whenBusy();
+                    Nobugz.PatchMsgBox(lstAlertBox.Items[43].ToString(), lstAlertBox.Items[44].ToString());
+                    if (MessageBox.Show(lstAlertBox.Items[10].ToString(), lstAlertBox.Items[7].ToString(),
+                           MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+                    {
+                        urls_listBox.Items.Clear();
+                    }
+                }
+                finally
+                {
+                    GlobalVariables.IsBusy = false;
+                    whenNotBusy();
+                }
+            }
+        }
+
+        private void toolStripButton1_Click(object sender, EventArgs e)
+        {
+            FileStream filestrm = null;
+            StreamReader strmreader = null;
+
+            if (!GlobalVariables.IsBusy)
+            {
+                try
+                {
+                    GlobalVariables.IsBusy = true;
+                    whenBusy();
+                    openFileDialog1.Filter = "CSV & TEXT Files(*.csv, *.txt)|*.csv;*.txt";
+                    openFileDialog1.FileName = "";
+                    openFileDialog1.ShowDialog();
+                    string[] openfilenames = openFileDialog1.FileNames;
+                    string filestring = "";
+                    int filectr = 0;
+                    int ctr1 = 0;
+
+                    foreach (string FileName in openfilenames)
+                    {
+                        
+                        if (FileName == "")
+                        {
+                            continue;
+                        }
+                        try
+                        {
+                            filectr++;
+                            filestrm = new FileStream(FileName, FileMode.Open, FileAccess.Read);
+                            strmreader = new StreamReader(filestrm);
+                            filestring = strmreader.ReadToEnd();
+                            AddURL(filestring, ref ctr1);
+                        }
+                        finally
+                        {
+                            if (strmreader != null) strmreader.Close();
+                            strmreader = null;
+
+                            if (filestrm != null) filestrm.Close();
+                            filestrm = null;
+                        }
+                    }
+                    if (filectr > 0 && ctr1 == 0)
+                    {
+                        Nobugz.PatchMsgBox(lstAlertBox.Items[42].ToString());
+                        MessageBox.Show(lstAlertBox.Items[21].ToString(), lstAlertBox.Items[36].ToString(),
+                            MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    }
+                }
+                finally
+                {
+                    GlobalVariables.IsBusy = false;
+                    whenNotBusy();
+                }
+            }
+            else
+                WaitProcessBusy();
+        }
+
+        private void tlbSearchEmails_Click(object sender, EventArgs e)
+        {
+            StartSearch();
+        }
+
+        private void tlbSaveEmails_Click(object sender, EventArgs e)
+        {
+            if (!GlobalVariables.IsBusy)
+            {
+                if (emailsAdd_listView.Items.Count > 0)
+                {
+                    SaveForm saveform = new SaveForm(ref emailsAdd_listView);
+                    saveform.ShowDialog();
+                    saveform.Dispose();
+                    if (GlobalVariables.IsRegistered)
+                    {
+                        helpActivate.Visible = false;
+                        tlbActivate.Visible = false;
+                    }
+                }
+                else
+                {
+                    Nobugz.PatchMsgBox(lstAlertBox.Items[43].ToString(), lstAlertBox.Items[41].ToString());
+                    MessageBox.Show(lstAlertBox.Items[18].ToString(), lstAlertSys.Items[25].ToString(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+            }
+            else
+                WaitProcessBusy();
+        }
+
+        private void tlbEmptyEmailList_Click(object sender, EventArgs e)
+        {
+            ClearList(lstAlertBox.Items[6].ToString(), lstAlertBox.Items[8].ToString(), emailsAdd_listView);
+        }
+
+        private void tlbFilterList_Click(object sender, EventArgs e)
+        {
+            if (!GlobalVariables.IsBusy)
+            {
+                
+                if (GlobalListsClass.TempEmailList.Count > 0)
+                {
+                    GlobalVariables.FilterApply = false;
+                    FilterForm filterform = new FilterForm();
+                    filterform.ShowDialog();
+                    filterform.Dispose();
+                    GlobalVariables.IsBusy = true;
+                    whenBusy();
+                    if (GlobalVariables.FilterApply)
+                    {
+                        filter_thread.RunWorkerAsync();
+                        email_label.Text = "0";
+                        while (filter_thread.IsBusy)
+                        {
+                            email_label.Text = EmailsList.Count.ToString();
+                            Application.DoEvents();
+                        }
+                        email_label.Text = EmailsList.Count.ToString();
+                        GlobalVariables.IsBusy = false;
+                        whenNotBusy();
+                    }
+                    else
+                    {
+                        GlobalVariables.IsBusy = false;
+                        whenNotBusy();
+                    }
+                }
+                else
+                {
+                    Nobugz.PatchMsgBox(lstAlertBox.Items[42].ToString());
+                    MessageBox.Show(lstAlertBox.Items[17].ToString(), lstAlertBox.Items[19].ToString(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+            }
+            else
+            {
+                if (GlobalVariables.IsBusy) WaitProcessBusy();
+            }
+
+        }
+
+        private void tlbSettings_Click(object sender, EventArgs e)
+        {
+            if (!GlobalVariables.IsBusy)
+            {
+                GlobalVariables.IsBusy = true;
+                whenBusy();
+                SettingForm prop = new SettingForm();
+                prop.ShowDialog();
+                prop.Dispose();
+                if (!GlobalVariables.IsRegistered)
+                    tlbActivate.Visible = true;
+
+                levelCountURL.Value = GlobalListsClass.DiggLevel;
+                levelCountSE.Value = GlobalListsClass.DiggLevel;
+                chkDuplicateEmailsURL.Checked = GlobalListsClass.SearchDuplicate;
+                GlobalVariables.IsBusy = false;
+                whenNotBusy();
+            }
+            else
+                WaitProcessBusy();
+        }
+
+        private void tlbHelp_Click(object sender, EventArgs e)
+        {
+            if (GlobalVariables.IsBusy)
+            {
+                WaitProcessBusy();
+            }
+            else
+            {
+                WebFunctionClass.URLOPEN(GlobalVariables.Help);
+                GlobalVariables.IsBusy = false;
+            }
+        }
+
+        private void tlbCheckUpdate_Click(object sender, EventArgs e)
+        {
+           
+        }
+
+        private void tlbActivate_Click(object sender, EventArgs e)
+        {
+            if (GlobalVariables.IsBusy)
+            {
+                WaitProcessBusy();
+            }
+            else
+            {
+                BUY();
+                GlobalVariables.IsBusy = false;
+            }
+        }
+
+        private void tlbAbout_Click(object sender, EventArgs e)
+        {
+            Form aboutBox1 = new AboutBox1();
+            aboutBox1.ShowDialog();
+        }
+
+        private void tlbQuit_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void lstURLsList_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            try
+            {
+                string link = lstURLsList.Items[lstURLsList.SelectedIndices[0]].SubItems[1].Text;
+                if (IsWebAddress(link))
+                    System.Diagnostics.Process.Start(new Uri(link, UriKind.Absolute).AbsoluteUri);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void urlscan_label_DoubleClick(object sender, EventArgs e)
+        {
+           
+        }
+            
+    }
+
+}
