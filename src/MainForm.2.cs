@@ -568,6 +568,14 @@ namespace Website_Emails_Extractor
         private void BUY()
         {
             GlobalClass.ShowRegistrationForm();
+            if (GlobalVariables.IsRegistered)
+            {
+                mnuActivate.Visible = false;
+                mnuDeactivate.Visible = true;
+                helpActivate.Visible = false;
+                tlbActivate.Visible = false;
+                helpDeactivate.Visible = true;
+            }
         }
         /// <summary>
         /// Clears results only when no job runs and the user confirms. The busy flag is released in

@@ -746,12 +746,26 @@ namespace Website_Emails_Extractor
 
         private void toolStripMenuItem2_Click(object sender, EventArgs e)
         {
-
+            Nobugz.PatchMsgBox(new string[] { lstAlertBox.Items[43].ToString(), lstAlertBox.Items[44].ToString() });
+            if (MessageBox.Show(lstAlertBox.Items[32].ToString(), lstAlertBox.Items[33].ToString(), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            {
+                if (GlobalClass.De_RegisterME() == 1)
+                {
+                    helpDeactivate.Visible = false;
+                    helpActivate.Visible = true;
+                    tlbActivate.Visible = true;
+                    GlobalVariables.IsRegistered = false;
+                }
+            }
         }
 
         private void helpCheckUpdate_Click(object sender, EventArgs e)
         {
-         
+            panel15.Visible = true;
+            panel15.Update();
+            Application.DoEvents();
+            WebFunctionClass.updateAvailable(true);
+            panel15.Visible = false;
         }
 
         private void tlbSaveWords_Click(object sender, EventArgs e)
@@ -1010,35 +1024,6 @@ namespace Website_Emails_Extractor
             }
         }
 
-        private void tlbCheckUpdate_Click(object sender, EventArgs e)
-        {
-           
-        }
-
-        private void tlbActivate_Click(object sender, EventArgs e)
-        {
-            if (GlobalVariables.IsBusy)
-            {
-                WaitProcessBusy();
-            }
-            else
-            {
-                BUY();
-                GlobalVariables.IsBusy = false;
-            }
-        }
-
-        private void tlbAbout_Click(object sender, EventArgs e)
-        {
-            Form aboutBox1 = new AboutBox1();
-            aboutBox1.ShowDialog();
-        }
-
-        private void tlbQuit_Click(object sender, EventArgs e)
-        {
-            this.Close();
-        }
-
         private void lstURLsList_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             try
@@ -1050,11 +1035,6 @@ namespace Website_Emails_Extractor
             catch (Exception)
             {
             }
-        }
-
-        private void urlscan_label_DoubleClick(object sender, EventArgs e)
-        {
-           
         }
             
     }

@@ -67,20 +67,6 @@ namespace Website_Emails_Extractor
 
         #region Extract Emails
 
-        private void lstURLsList_MouseDoubleClick(object sender, MouseEventArgs e)
-        {
-            try
-            {
-                // This opens the second column of the first selected row. A double-click with no
-                // selection, or a link that cannot be opened, is silently ignored.
-                Process.Start((string)lstURLsList.Items[lstURLsList.SelectedIndices[0]].SubItems[1].Text);
-            }
-            catch (Exception)
-            {
-            }
-        }
-
-
         private void urlscan_label_DoubleClick(object sender, EventArgs e)
         {
         }

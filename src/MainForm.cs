@@ -52,7 +52,6 @@ namespace Website_Emails_Extractor
 		static ManualResetEvent[] doneEvent;
 		int threadInitialzed = 0;
 
-		loginForm frmLogIn;
 		int index2 = 0;
 		BackgroundWorker thread1;
 
@@ -221,6 +220,8 @@ namespace Website_Emails_Extractor
 		internal ToolStripMenuItem mnuMenuHelp;
 		internal ToolStripMenuItem mnuHelp;
 		internal ToolStripMenuItem mnuActivate;
+		internal ToolStripMenuItem mnuDeactivate;
+		internal ToolStripMenuItem mnuCheckUpdate;
 		internal ToolStripSeparator toolStripSeparator15;
 		internal ToolStripMenuItem mnuAbout;
 		internal ToolStripMenuItem tlbLanguage;
@@ -332,10 +333,12 @@ namespace Website_Emails_Extractor
 
 			if (GlobalVariables.IsRegistered)
 			{
+				mnuDeactivate.Visible = true;
 				mnuActivate.Visible = false;
 			}
 			else
 			{
+				mnuDeactivate.Visible = false;
 				mnuActivate.Visible = true;
 			}
 
