@@ -106,7 +106,7 @@ namespace Website_Emails_Extractor
                                 }
                                 
                                 url_status.Text = WE[threadindex].url;
-                                urlscan_label.Text = (urlCtr++).ToString();
+                                urlscan_label.Text = (++urlCtr).ToString();
                                 urlinQ_label.Text = UrlsListwithdiggLevel.Count.ToString();
                              }));
                         }
