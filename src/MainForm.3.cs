@@ -931,7 +931,7 @@ namespace Website_Emails_Extractor
                 }
                 else
                 {
-                    Nobugz.PatchMsgBox(lstAlertBox.Items[43].ToString(), lstAlertBox.Items[41].ToString());
+                    Nobugz.PatchMsgBox(lstAlertBox.Items[42].ToString());
                     MessageBox.Show(lstAlertBox.Items[18].ToString(), lstAlertSys.Items[25].ToString(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
