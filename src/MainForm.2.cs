@@ -969,8 +969,8 @@ namespace Website_Emails_Extractor
             for (int threadCount = 0; threadCount < threadInitialzed; threadCount++)
             {
                 WS.Add(new CWebPageSource());
-                WU.Add(new ExtractURL());
-                WE.Add(new ExtractEmails());
+                WU.Add(new ExtractURL { frm = this });
+                WE.Add(new ExtractEmails { frm = this });
                 foreach (string itemStr in restDomain)
                 {
                     WU[threadCount].Domain.Add(itemStr);

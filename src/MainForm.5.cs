@@ -21,9 +21,10 @@ namespace Website_Emails_Extractor
             internal int DiggLevel = 0;
 
             /// <summary>
-            /// A separate MainForm instance, used only for IsURLValid and for the chkRest flag.
+            /// The running MainForm, used only for IsURLValid; chkRest is this worker's own flag.
             /// </summary>
-            MainForm frm = new MainForm();
+            internal MainForm frm;
+            bool chkRest = false;
             internal List<String> Domain = new List<String>();
             public void Extract_URLs(ref List<KeyValuePair<int, string>> ListBox, int digglevel)
             {
@@ -35,7 +36,7 @@ namespace Website_Emails_Extractor
                     if (VarSearchType == SearchType.WholeWeb) {
                         foreach (Match match1 in match) {
                             tStr = match1.Value;
-                            frm.chkRest = false;
+                            chkRest = false;
                             // IsURLValid takes the string by ref, so the checks after it run on
                             // whatever value it leaves.
                             if (frm.IsURLValid(ref tStr) && tStr.IndexOf("posting") < 0) {
@@ -44,11 +45,11 @@ namespace Website_Emails_Extractor
                                     // contains one is skipped.
                                     foreach (string str in Domain) {
                                         if (tStr.Contains(str)) {
-                                            frm.chkRest = true;
+                                            chkRest = true;
                                             break;
                                         }
                                     }
-                                    if (frm.chkRest == false) {
+                                    if (chkRest == false) {
                                         mainUrlList.Add(tStr);
                                         ListBox.Add(new KeyValuePair<int, string>(digglevel - 1, tStr));
                                     }
@@ -58,25 +59,25 @@ namespace Website_Emails_Extractor
                     } else if (VarSearchType == SearchType.SameDomain) {
                         foreach (Match match1 in match) {
                             tStr = match1.Value;
-                            frm.chkRest = false;
+                            chkRest = false;
                             if (frm.IsURLValid(ref tStr))
                                 if (tStr.ToLower().IndexOf(main_domain.ToLower() + ".") > 0)
                                     if (!mainUrlList.Contains(tStr) && tStr.IndexOf("posting") < 0)
                                         if (!mainUrlList.Contains(tStr)) {
                                             foreach (string str in Domain) {
                                                 if (tStr.Contains(str)) {
-                                                    frm.chkRest = true;
+                                                    chkRest = true;
                                                     break;
                                                 }
                                             }
-                                            if (frm.chkRest == false) {
+                                            if (chkRest == false) {
                                                 ListBox.Add(new KeyValuePair<int, string>(digglevel - 1, tStr));
                                                 mainUrlList.Add(tStr);
                                             }
                                         }
                         }
                     }
-                    frm.chkRest = false;
+                    chkRest = false;
                     match = null;
                     match = Regex.Matches(PageDownload, @"(href\=" + '"' + @")([_\w\-\.\/]+)+[_\w-]+([_\w\-\.\/\%\&\=\+\?\!\#\;\,]*)", RegexOptions.IgnoreCase);
                     PageDownload = Regex.Replace(PageDownload, @"(href\=" + '"' + @")([_\w\-\.\/]+)+[_\w-]+([_\w\-\.\/\%\&\=\+\?\!\#\;\,]*)", "", RegexOptions.IgnoreCase);
@@ -109,7 +110,7 @@ namespace Website_Emails_Extractor
                     String temp = "";
                     String temp2 = "";
                     foreach (string tempp in C) {
-                        frm.chkRest = false;
+                        chkRest = false;
                         // Checked per link, so a stop request ends the loop partway through a
                         // page.
                         if (GlobalVariables.StopState) break;
@@ -134,9 +135,9 @@ namespace Website_Emails_Extractor
                         }
                         else if ((temp2.IndexOf("/") > 0) && (temp2.Substring(temp2.LastIndexOf("/")).IndexOf(".") > 0)) temp2 = temp2.Remove(temp2.LastIndexOf("/"));
 
-                        // Each "../" counts one level to climb. A leading "/" cuts the base back
-                        // to the host. Any other leading "." or "/" is dropped one character at a
-                        // time.
+                        // Each "../" counts one level to climb and "./" stays in the base's folder.
+                        // A leading "/" cuts the base back to the host. Any other leading "." is
+                        // dropped one character at a time.
                         if (temp.StartsWith(".") || temp.StartsWith("/")) {
                             int ttn = 0;
                             while (temp.StartsWith(".") || temp.StartsWith("/")) {
@@ -144,6 +145,7 @@ namespace Website_Emails_Extractor
                                     ttn++;
                                     temp = temp.Remove(0, 3);
                                 }
+                                else if (temp.StartsWith("./")) temp = temp.Remove(0, 2);
                                 else if (temp.StartsWith("/")) {
                                     if (temp2.StartsWith("https://")) { if (temp2.IndexOf("/", 9) > 0) temp2 = temp2.Remove(temp2.IndexOf("/", 9)); }
                                     else if (temp2.StartsWith("http://")) { if (temp2.IndexOf("/", 8) > 0) temp2 = temp2.Remove(temp2.IndexOf("/", 8)); }
@@ -165,11 +167,11 @@ namespace Website_Emails_Extractor
                             if (!mainUrlList.Contains(temp2)) {
                                 foreach (string str in Domain) {
                                     if (temp2.Contains(str)) {
-                                        frm.chkRest = true;
+                                        chkRest = true;
                                         break;
                                     }
                                 }
-                                if (frm.chkRest == false) {
+                                if (chkRest == false) {
                                     mainUrlList.Add(temp2);
                                     ListBox.Add(new KeyValuePair<int, string>(digglevel - 1, temp2));
                                 }
@@ -196,7 +198,7 @@ namespace Website_Emails_Extractor
         {
             internal String Download = null;
             internal String url = null;
-            private MainForm frm = new MainForm();
+            internal MainForm frm;
 
             internal List<String> listviewitem = new List<string>();
 

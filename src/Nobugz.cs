@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace Website_Emails_Extractor
@@ -11,8 +10,6 @@ namespace Website_Emails_Extractor
     /// </summary>
     static class Nobugz
     {
-        static readonly DialogResult[] ButtonOrder = { DialogResult.OK, DialogResult.Yes, DialogResult.No,
-            DialogResult.Abort, DialogResult.Retry, DialogResult.Ignore, DialogResult.Cancel };
         static readonly object sync = new object();
         static string[] pending;
         static bool hooked;
@@ -58,13 +55,10 @@ namespace Website_Emails_Extractor
                         return;
                     pending = null;
                 }
-                List<Button> buttons = new List<Button>();
+                int i = 0;
                 foreach (Control control in form.Controls)
-                    if (control is Button)
-                        buttons.Add((Button)control);
-                buttons.Sort((a, b) => Array.IndexOf(ButtonOrder, a.DialogResult).CompareTo(Array.IndexOf(ButtonOrder, b.DialogResult)));
-                for (int i = 0; i < buttons.Count && i < captions.Length; i++)
-                    buttons[i].Text = captions[i];
+                    if (control is Button && i < captions.Length)
+                        control.Text = captions[i++];
                 return;
             }
         }

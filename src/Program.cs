@@ -17,9 +17,6 @@ namespace Website_Emails_Extractor
             Application.SetCompatibleTextRenderingDefault(false);
             try
             {
-                SplashScreen1 theSplash = new SplashScreen1();
-                theSplash.Show();
-                theSplash.Update();
                 Microsoft.Win32.RegistryKey regKey = GlobalRegistry.OpenRegistry();
                 // Reads the language from "defLang" with "en" as default. With no key,
                 // DefaultLanguage keeps its prior value.
@@ -28,6 +25,9 @@ namespace Website_Emails_Extractor
 
                 // Set before any form is built so localized resources load in that culture.
                 Thread.CurrentThread.CurrentUICulture = new CultureInfo(GlobalVariables.DefaultLanguage);
+                SplashScreen1 theSplash = new SplashScreen1();
+                theSplash.Show();
+                theSplash.Update();
                 if (GlobalClass.UpdateRegistry())
                 {
                     GlobalVariables.IsRegistered = GlobalClass.RegistrationValidation();
