@@ -67,7 +67,7 @@ namespace Website_Emails_Extractor.Tests
         public void SearchNeedsAnEngineAndAKeyword()
         {
             ListView engines = Ui.Get<ListView>(form, "lstSearchEngines");
-            Assert.Equal(1, engines.CheckedItems.Count);
+            Assert.Single(engines.CheckedItems);
             Ui.Click(form, "tlbSearchEmails");
             engines.Items[0].Checked = false;
             Ui.Get<TextBox>(form, "txtKeyWords").Text = "shoes";
