@@ -525,9 +525,6 @@ namespace Website_Emails_Extractor
 
         #endregion
         #region linkLabel_help_LinkClicked
-        /// <summary>
-        /// This is the handler wired to linkLabel_help in InitializeComponent.
-        /// </summary>
         private void linkLabel_help_LinkClicked_1(object sender, LinkLabelLinkClickedEventArgs e)
         {
             //Open Help
@@ -536,9 +533,6 @@ namespace Website_Emails_Extractor
 
         #endregion
         #region LinkLabel2_LinkClicked
-        /// <summary>
-        /// This is the handler wired to LinkLabel2 in InitializeComponent.
-        /// </summary>
         private void LinkLabel2_LinkClicked_1(object sender, LinkLabelLinkClickedEventArgs e)
         {
             Process.Start("http://www.vendor.example/contact.html");
@@ -896,14 +890,14 @@ namespace Website_Emails_Extractor
             this.tableLayoutPanel1.SetColumnSpan(this.LinkLabel2, 3);
             this.LinkLabel2.Name = "LinkLabel2";
             this.LinkLabel2.TabStop = true;
-            this.LinkLabel2.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.LinkLabel2_LinkClicked_1);
+            this.LinkLabel2.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.LinkLabel2_LinkClicked);
             // 
             // linkLabel_help
             // 
             resources.ApplyResources(this.linkLabel_help, "linkLabel_help");
             this.linkLabel_help.Name = "linkLabel_help";
             this.linkLabel_help.TabStop = true;
-            this.linkLabel_help.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel_help_LinkClicked_1);
+            this.linkLabel_help.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel_help_LinkClicked);
             // 
             // label3
             // 
