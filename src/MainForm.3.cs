@@ -317,7 +317,7 @@ namespace Website_Emails_Extractor
                 Thread update1 = new Thread(Update_Engines);
                 update1.Start();
 
-                while (update1 != null && update1.IsAlive && update1.ThreadState == System.Threading.ThreadState.Running)
+                while (update1 != null && update1.IsAlive)
                     Application.DoEvents();
 
                 update1 = null;
