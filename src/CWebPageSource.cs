@@ -44,7 +44,7 @@ namespace Website_Emails_Extractor
                 stream = response.GetResponseStream();
                 reader = new System.IO.StreamReader(stream);
                 Source = reader.ReadToEnd();
-                URL = CheckURL(response.ResponseUri.OriginalString.ToLower());
+                URL = CheckURL(response.ResponseUri.OriginalString);
                 if (!Regex.IsMatch(Source, "<[^>]*?>"))
                     Source = "";
             }

@@ -38,9 +38,8 @@ namespace Website_Emails_Extractor
 
             if (VarSearchType == SearchType.SameWebpage)
             {
-                urls_listBox.Invoke(new MethodInvoker(() => urls_listBox.Items.Clear())); 
-                // URLsList was cleared just above, so count here is 0 and the loop below does not
-                // run.
+                urls_listBox.Invoke(new MethodInvoker(() => { foreach (ListViewItem item in urls_listBox.Items) URLsList.Add(item.Text); })); 
+                // URLsList now holds every listed address, and the loop below runs them.
                 count = URLsList.Count;
                 
                 statusStrip1.Invoke(new MethodInvoker(() =>toolStripProgressBar1.Maximum = count));
@@ -436,6 +435,13 @@ namespace Website_Emails_Extractor
                                 continue;
                             }
 
+                            else if (tempstr.StartsWith("./"))
+                            {
+                                tempstr = tempstr.Remove(0, 2);
+
+                                continue;
+                            }
+
                             else if (tempstr.StartsWith("/"))
                             {
                                 //only local host
@@ -460,8 +466,7 @@ namespace Website_Emails_Extractor
                                 continue;
                             }
 
-                            // Other leading dots, such as "./", are dropped one character at a
-                            // time.
+                            // Other leading dots are dropped one character at a time.
                             tempstr = tempstr.Substring(1);
                         }
 
@@ -1279,8 +1284,9 @@ namespace Website_Emails_Extractor
             // any new links elsewhere before setting their events.
             URLsList.Clear();
 
-            // A set searchEnginesCount flag restarts the caller's index at 0, and the flag is
-            // reset after one use.
+            // Every queued URL has been run, so the caller's index moves past them. A set
+            // searchEnginesCount flag restarts it at 0, and the flag is reset after one use.
+            index = totalUrlsCount;
             if (searchEnginesCount)
             {
                 index = 0;

@@ -351,6 +351,8 @@ namespace Website_Emails_Extractor
                                 i++;
                                 URL = URL.Remove(0, 3);
                             }
+                            else if (URL.StartsWith("./"))
+                                URL = URL.Remove(0, 2);
                             else if (URL.StartsWith("/"))
                             {
                                 if (GlobalURL_Copy.StartsWith("https://"))
@@ -495,8 +497,8 @@ namespace Website_Emails_Extractor
         }
         /// <summary>
         /// Rebuilds the list from TempEmailList using the Temp_ filters. Rebuilt rows carry number,
-        /// address and source URL only, with no count column. IsBusy is released here only when an
-        /// exception occurs.
+        /// address, source URL and a count that starts again at 1. IsBusy is released here only
+        /// when an exception occurs.
         /// </summary>
         void FilterEmailsMethod()
         {
@@ -524,6 +526,7 @@ namespace Website_Emails_Extractor
                             emailsAdd_listView.Items.Add(email, (i + 1).ToString(), 0);
                             emailsAdd_listView.Items[i].SubItems.Add(email);
                             emailsAdd_listView.Items[i].SubItems.Add(url);
+                            emailsAdd_listView.Items[i].SubItems.Add("1");
                             i++;
                         }));
                     }
@@ -541,6 +544,7 @@ namespace Website_Emails_Extractor
                                 emailsAdd_listView.Items.Add(email, (i + 1).ToString(), 0);
                                 emailsAdd_listView.Items[i].SubItems.Add(email);
                                 emailsAdd_listView.Items[i].SubItems.Add(url);
+                                emailsAdd_listView.Items[i].SubItems.Add("1");
                                 i++;
                             }));
                         }
@@ -989,8 +993,10 @@ namespace Website_Emails_Extractor
             {
                 callForStop();
             }
-            // URLsList is emptied after every batch. index is reset to 0 only when
-            // searchEnginesCount is set, and the flag is cleared here.
+            // The batch has run every queued URL, so index moves past them. URLsList is emptied
+            // after every batch. index is reset to 0 only when searchEnginesCount is set, and the
+            // flag is cleared here.
+            index = totalUrlsCount;
             URLsList.Clear();
             if (searchEnginesCount)
             {

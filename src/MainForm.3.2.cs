@@ -136,9 +136,10 @@ namespace Website_Emails_Extractor
                             WE[(Int32)o].Extract_Emails();
                             // Links are followed only when searching beyond the same page and the
                             // depth counter is above zero; Extract_URLs adds to the shared queue
-                            // through ref.
+                            // through ref, under objLock like the dequeue above.
                             if (VarSearchType != SearchType.SameWebpage && WU[(Int32)o].DiggLevel > 0)
-                                WU[(Int32)o].Extract_URLs(ref UrlsListwithdiggLevel, WU[(Int32)o].DiggLevel);
+                                lock (objLock)
+                                    WU[(Int32)o].Extract_URLs(ref UrlsListwithdiggLevel, WU[(Int32)o].DiggLevel);
 
                             // runningTime counts timer ticks since the last save; auto-save starts
                             // once it reaches the configured count.
@@ -686,8 +687,9 @@ namespace Website_Emails_Extractor
                 {
                     string temp = Regex.Replace(word.Trim(), @"\s+", " ");
                     // ContainsKey compares item keys; the word is its own key, which is what keeps
-                    // the list free of duplicates.
-                    if (!lstKeyWords.Items.ContainsKey(temp))
+                    // the list free of duplicates. An empty word, as between two separators, is
+                    // left out.
+                    if (temp != "" && !lstKeyWords.Items.ContainsKey(temp))
                         lstKeyWords.Items.Add(temp, temp, 0);
                 }
             }

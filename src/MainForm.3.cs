@@ -57,7 +57,8 @@ namespace Website_Emails_Extractor
 
                         if (VarSearchType != SearchType.SameWebpage)
                             if (WU[threadindex].DiggLevel > 0)
-                                WU[threadindex].Extract_URLs(ref UrlsListwithdiggLevel, WU[threadindex].DiggLevel);
+                                lock (objLock)
+                                    WU[threadindex].Extract_URLs(ref UrlsListwithdiggLevel, WU[threadindex].DiggLevel);
 
                         if (SettingForm.autoSave)
                         {
@@ -521,7 +522,7 @@ namespace Website_Emails_Extractor
                 foreach (string temp_s1 in newItems)
                 {
                     temp_s = Regex.Replace(temp_s1.Trim(), @"\s+", " ");
-                    if (!lstKeyWords.Items.ContainsKey(temp_s))
+                    if (temp_s != "" && !lstKeyWords.Items.ContainsKey(temp_s))
                     {
                         lstKeyWords.Items.Add(temp_s, temp_s, 0);
 

@@ -416,7 +416,8 @@ namespace Website_Emails_Extractor
             try
             {
                 address = Regex.Replace(url, "(https?://)|(www.)", "");
-                address = address.Remove(address.IndexOf("/"));
+                if (address.IndexOf("/") >= 0)
+                    address = address.Remove(address.IndexOf("/"));
                 int firstValue = 0;
                 int lastIndex = address.IndexOf(".");
                 while (lastIndex > 0)
@@ -452,6 +453,12 @@ namespace Website_Emails_Extractor
 
         private void StartSearch()
         {
+            // A running job keeps its lists, counters and autosave file.
+            if (GlobalVariables.IsBusy)
+            {
+                this.WaitProcessBusy();
+                return;
+            }
             try
             {
                 if (GlobalVariables.IsRegistered && SettingForm.autoSave)
@@ -746,15 +753,16 @@ namespace Website_Emails_Extractor
                                 {
                                     if (query.Count <= index2)
                                     {
-                                        query.Add(query[index2 - 1]);
+                                        query.Add("");
                                         Query = query[index2];
                                         Query = Query + source[x].ToString();
                                     }
                                     else
                                     {
-                                        Query = query[index2];
+                                        Query = "";
                                         Query = Query + source[x].ToString();
                                     }
+                                    query[this.index2] = Query;
                                 }
                                 else
                                 {

@@ -438,7 +438,8 @@ namespace Website_Emails_Extractor
 			try
 			{
 				result = Regex.Replace(url, @"(https?://)|(www.)", "");
-				result = result.Remove(result.IndexOf("/"));
+				if (result.IndexOf("/") >= 0)
+					result = result.Remove(result.IndexOf("/"));
 				int p = 0;
 				int q = 0;
 
@@ -489,6 +490,12 @@ namespace Website_Emails_Extractor
 
 		private void StartSearch()
 		{
+			// A running job keeps its lists, counters and autosave file.
+			if (GlobalVariables.IsBusy)
+			{
+				WaitProcessBusy();
+				return;
+			}
 			
 			try
 			{

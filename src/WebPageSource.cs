@@ -25,7 +25,7 @@ namespace Website_Emails_Extractor
                 CookieContainer cookies = new CookieContainer();
                 request.CookieContainer = cookies;
                 response = request.GetResponse();
-                URL = CheckURL(response.ResponseUri.OriginalString.ToLower());
+                URL = CheckURL(response.ResponseUri.OriginalString);
                 stream = response.GetResponseStream();
                 reader = new System.IO.StreamReader(stream);
                 Source = reader.ReadToEnd();
@@ -67,6 +67,8 @@ namespace Website_Emails_Extractor
             }
             catch
             {
+                if (request != null)
+                    request.Abort();
                 Source = null;
                 return Source;
             }

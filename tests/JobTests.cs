@@ -130,6 +130,13 @@ namespace Website_Emails_Extractor.Tests
             Ui.Click(main, "tlbFilterList");
             Assert.Equal(new[] { "a@one.test", "b@two.test", "c@one.test" }, Listed().OrderBy(e => e));
             Assert.Equal("3", Ui.Get<ToolStripStatusLabel>(main, "email_label").Text);
+
+            // A new search that keeps the rebuilt list counts the addresses it meets again.
+            Ui.Answers.Enqueue(DialogResult.No);
+            Ui.Click(main, "tlbSearchEmails");
+            Assert.True(Ui.WaitFor(() => !Ui.Get<Thread>(main, "MainThread").IsAlive));
+            Ui.Pump(200);
+            Assert.Equal("2", Ui.Get<ListView>(main, "emailsAdd_listView").Items["b@two.test"].SubItems[3].Text);
         }
 
         [Fact]

@@ -102,9 +102,10 @@ namespace Website_Emails_Extractor.Tests
         public void GetDomainDropsTheSchemePathAndShortLeadingLabels()
         {
             Assert.Equal("example.com", Ui.Call(form, "GetDomain", "http://mail.example.com/x"));
+            Assert.Equal("example.com", Ui.Call(form, "GetDomain", "http://mail.example.com"));
             Assert.Equal("shop.test", Ui.Call(form, "GetDomain", "https://www.shop.test/"));
             Assert.Equal("a.b.co.uk", Ui.Call(form, "GetDomain", "http://a.b.co.uk/"));
-            Assert.Equal("", Ui.Call(form, "GetDomain", "no address"));
+            Assert.Equal("", Ui.Call(form, "GetDomain", (string)null));
         }
 
         [Fact]

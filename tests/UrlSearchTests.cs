@@ -73,6 +73,14 @@ namespace Website_Emails_Extractor.Tests
             Assert.Equal(new Dictionary<string, string> {
                 { "info@one.test", LocalSite.Root + "/index.html" }, { "sales@one.test", LocalSite.Root + "/index.html" } }, Emails());
             Assert.Equal(new[] { "/index.html" }, site.Requests);
+
+            // Search while another job runs: the results and counters stay.
+            GlobalVariables.IsBusy = true;
+            Ui.Click(form, "tlbSearchEmails");
+            GlobalVariables.IsBusy = false;
+            Assert.Equal(new[] { LocalSite.Root + "/index.html" }, Scanned());
+            Assert.Equal("1", Ui.Get<ToolStripStatusLabel>(form, "urlscan_label").Text);
+            Assert.Equal(new[] { "A process is running. Please wait until it has finished." }, Ui.TakeBoxes());
         }
 
         [Fact]
