@@ -59,6 +59,8 @@ namespace Website_Emails_Extractor
                     regkey.SetValue("s4", "&qsrc=0&o=0&l=dir&qid=385FBC941DC477A26B9436C4EDA44CFB&page=4&jss=");
                     regkey.SetValue("s5", "&qsrc=0&o=0&l=dir&qid=385FBC941DC477A26B9436C4EDA44CFB&page=5&jss=");
                 }
+                else
+                    regkey2.Close();
                 regkey.Close();
                 regkey = Registry.CurrentUser;
                 regkey = regkey.OpenSubKey("Software\\sengines");

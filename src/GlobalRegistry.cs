@@ -16,6 +16,7 @@ namespace Website_Emails_Extractor
                SWKey_parent = SWKey.OpenSubKey(GlobalVariables.super_category, true);
                if (SWKey_parent == null)
                    SWKey_parent = SWKey.CreateSubKey(GlobalVariables.super_category);
+               SWKey.Close();
                SWKey = SWKey_parent;
                SWKey_parent = SWKey.OpenSubKey(GlobalVariables.ProductRegistryKey, true);
                if (SWKey_parent == null)

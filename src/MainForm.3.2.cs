@@ -433,9 +433,9 @@ namespace Website_Emails_Extractor
                 tableLayoutPanel18.RowStyles[3].Height = 38F;
                 System.Threading.Thread th_local = new System.Threading.Thread(new System.Threading.ThreadStart(Update_Engines));
                 th_local.Start();
-                // The loop pumps messages only while the thread is in the Running state; once it
-                // blocks or sleeps, the loop can end before the update finishes.
-                while (th_local != null && th_local.IsAlive && th_local.ThreadState == System.Threading.ThreadState.Running)
+                // The loop pumps messages for as long as the update thread is alive, also while it
+                // waits on its download.
+                while (th_local != null && th_local.IsAlive)
                     Application.DoEvents();
 
                 th_local = null;
@@ -520,6 +520,7 @@ namespace Website_Emails_Extractor
             if (SubRegister == null)
                 SubRegister = Register.CreateSubKey("sengines");
 
+            Register.Close();
             Register = SubRegister;
             Register = Register.CreateSubKey(key);
             Register.SetValue("s0", s00);

@@ -402,6 +402,7 @@ namespace Website_Emails_Extractor
                 RegistryKey1.SetValue("type", "1");
                 RegistryKey1.Close();
                 registry2.Close();
+                registry1.Close();
 
         }
 

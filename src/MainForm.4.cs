@@ -135,6 +135,7 @@ namespace Website_Emails_Extractor
                     if (regStart != null)
                     {
                         regStart.SetValue("defLang", GlobalVariables.DefaultLanguage);
+                        regStart.Close();
                     }
 
                     // Only resources loaded from now on use the new culture. Controls that already
