@@ -1037,7 +1037,8 @@ namespace Website_Emails_Extractor
                     StreamWriter sw = null;
                     aFile = new FileStream(FileName, FileMode.Append, FileAccess.Write);
                     sw = new StreamWriter(aFile);
-                    for (int temp = saveCounter; temp < emailsAdd_listView.Items.Count; temp++)
+                    int temp;
+                    for (temp = saveCounter; temp < emailsAdd_listView.Items.Count; temp++)
                     {
                         string tempStr = "";
                         emailsAdd_listView.Invoke(new MethodInvoker(delegate()
@@ -1048,7 +1049,7 @@ namespace Website_Emails_Extractor
                     }
                     sw.Close();
                     aFile.Close();
-                    saveCounter = emailsAdd_listView.Items.Count;
+                    saveCounter = temp;
                     runningTime = 0;
                 }
                 catch { }

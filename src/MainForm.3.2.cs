@@ -46,7 +46,8 @@ namespace Website_Emails_Extractor
                     // every save.
                     fileLocal = new FileStream(FileName, FileMode.Append, FileAccess.Write);
                     sw_local = new StreamWriter(fileLocal);
-                    for (var temp = saveCounter; temp < emailsAdd_listView.Items.Count; temp++)
+                    int temp;
+                    for (temp = saveCounter; temp < emailsAdd_listView.Items.Count; temp++)
                     {
                         var tempStr = "";
                         // Each row text is read through Invoke because the list view belongs to
@@ -64,9 +65,9 @@ namespace Website_Emails_Extractor
 
                     fileLocal.Close();
 
-                    // Taken from the live count after the loop, so rows added by the UI while
-                    // writing are counted as saved without being written.
-                    saveCounter = emailsAdd_listView.Items.Count;
+                    // Taken from where the loop stopped, so rows added while writing are left for
+                    // the next save.
+                    saveCounter = temp;
                     // Resets the tick counter that timer1_Tick raises, so the next auto-save waits
                     // another SettingForm.timeCounter ticks.
                     runningTime = 0;

@@ -463,7 +463,7 @@ namespace Website_Emails_Extractor
             {
                 if (GlobalVariables.IsRegistered && SettingForm.autoSave)
                 {
-                    MainForm.FileName = SettingForm.location + "\\autoSave" + DateTime.Now.ToString("hh:mm:ss").Replace(":", "") + ".csv";
+                    MainForm.FileName = SettingForm.location + "\\autoSave" + DateTime.Now.ToString("yyyyMMddHH:mm:ss").Replace(":", "") + ".csv";
                 }
             }
             catch
@@ -523,6 +523,8 @@ namespace Website_Emails_Extractor
                     this.total_emails.Text = "0";
                     this.url_status.Text = "";
                 }
+                // The new autosave file takes the rows that this search adds.
+                this.saveCounter = this.emailsAdd_listView.Items.Count;
 
                 this.URLsList.Clear();
                 this.urlinQ_label.Text = "0";

@@ -503,9 +503,9 @@ namespace Website_Emails_Extractor
 				{
 					if (SettingForm.autoSave)
 					{
-                        // "hh" is the 12-hour clock, so 14:05:09 and 02:05:09 both give
-                        // "autoSave020509.csv".
-                        FileName = SettingForm.location + @"\autoSave" + DateTime.Now.ToString("hh:mm:ss").Replace(":", "") + ".csv";
+                        // Date and 24-hour time, so 2026-12-14 14:05:09 gives
+                        // "autoSave20261214140509.csv".
+                        FileName = SettingForm.location + @"\autoSave" + DateTime.Now.ToString("yyyyMMddHH:mm:ss").Replace(":", "") + ".csv";
 					}
 				}
 			}
@@ -568,6 +568,8 @@ namespace Website_Emails_Extractor
 					this.total_emails.Text = "0";
 					url_status.Text = "";
 				}
+				// The new autosave file takes the rows that this search adds.
+				saveCounter = emailsAdd_listView.Items.Count;
 
                 URLsList.Clear();
 				urlinQ_label.Text = "0";

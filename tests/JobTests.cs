@@ -220,6 +220,13 @@ namespace Website_Emails_Extractor.Tests
             string[] files = Directory.GetFiles(folder, "autoSave*.csv");
             Assert.Single(files);
             Assert.Equal(new[] { "x@one.test", "y@two.test" }, File.ReadAllLines(files[0]));
+
+            // A second search into an emptied list writes its own file from the first row.
+            Ui.Answers.Enqueue(DialogResult.Yes);
+            Ui.Click(main, "tlbSearchEmails");
+            Assert.True(Ui.WaitFor(() => !Ui.Get<Thread>(main, "MainThread").IsAlive));
+            string second = Directory.GetFiles(folder, "autoSave*.csv").Single(f => f != files[0]);
+            Assert.Equal(new[] { "x@one.test", "y@two.test" }, File.ReadAllLines(second));
         }
 
         [Fact]
