@@ -119,38 +119,45 @@ namespace Website_Emails_Extractor
                         {
                             break;
                         }
-                        if (WS[(Int32)o].URL != "")
+                        // A page that fails is skipped; the worker goes on with the next URL.
+                        try
                         {
-                            // The download runs outside the lock so other workers can dequeue
-                            // while this page loads.
-                            WS[(Int32)o].GetPageSource();
-                            // The page source and URL are copied into this thread's extractors
-                            // under the lock, matching the queue access above.
-                            lock (objLock)
+                            if (WS[(Int32)o].URL != "")
                             {
-                                WE[(Int32)o].Download = WS[(Int32)o].Source;
-                                WE[(Int32)o].url = WS[(Int32)o].URL;
-                                WU[(Int32)o].DiggLevel = WS[(Int32)o].DiggLevel;
-                                WU[(Int32)o].PageDownload = WS[(Int32)o].Source;
-                                WU[(Int32)o].GlobalURL = WS[(Int32)o].URL;
-                            }
-                            WE[(Int32)o].Extract_Emails();
-                            // Links are followed only when searching beyond the same page and the
-                            // depth counter is above zero; Extract_URLs adds to the shared queue
-                            // through ref, under objLock like the dequeue above.
-                            if (VarSearchType != SearchType.SameWebpage && WU[(Int32)o].DiggLevel > 0)
-                                lock (objLock)
-                                    WU[(Int32)o].Extract_URLs(ref UrlsListwithdiggLevel, WU[(Int32)o].DiggLevel);
-
-                            // runningTime counts timer ticks since the last save; auto-save starts
-                            // once it reaches the configured count.
-                            if (SettingForm.autoSave && runningTime >= SettingForm.timeCounter)
-                            {
+                                // The download runs outside the lock so other workers can dequeue
+                                // while this page loads.
+                                WS[(Int32)o].GetPageSource();
+                                // The page source and URL are copied into this thread's extractors
+                                // under the lock, matching the queue access above.
                                 lock (objLock)
                                 {
-                                    autoSaveFile();
+                                    WE[(Int32)o].Download = WS[(Int32)o].Source;
+                                    WE[(Int32)o].url = WS[(Int32)o].URL;
+                                    WU[(Int32)o].DiggLevel = WS[(Int32)o].DiggLevel;
+                                    WU[(Int32)o].PageDownload = WS[(Int32)o].Source;
+                                    WU[(Int32)o].GlobalURL = WS[(Int32)o].URL;
+                                }
+                                WE[(Int32)o].Extract_Emails();
+                                // Links are followed only when searching beyond the same page and the
+                                // depth counter is above zero; Extract_URLs adds to the shared queue
+                                // through ref, under objLock like the dequeue above.
+                                if (VarSearchType != SearchType.SameWebpage && WU[(Int32)o].DiggLevel > 0)
+                                    lock (objLock)
+                                        WU[(Int32)o].Extract_URLs(ref UrlsListwithdiggLevel, WU[(Int32)o].DiggLevel);
+
+                                // runningTime counts timer ticks since the last save; auto-save starts
+                                // once it reaches the configured count.
+                                if (SettingForm.autoSave && runningTime >= SettingForm.timeCounter)
+                                {
+                                    lock (objLock)
+                                    {
+                                        autoSaveFile();
+                                    }
                                 }
                             }
+                        }
+                        catch
+                        {
                         }
                         lock (objLock)
                         {

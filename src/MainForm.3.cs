@@ -40,37 +40,42 @@ namespace Website_Emails_Extractor
                     if (GlobalVariables.StopState == true)
                         break;
 
-                    if (WS[threadindex].URL != "")
+                    // A page that fails is skipped; the worker goes on with the next URL.
+                    try
                     {
-                        WS[threadindex].GetPageSource();
-
-                        lock (objLock)
+                        if (WS[threadindex].URL != "")
                         {
-                            WE[threadindex].Download = WS[threadindex].Source;
-                            WE[threadindex].url = WS[threadindex].URL;
+                            WS[threadindex].GetPageSource();
 
-                            WU[threadindex].DiggLevel = WS[threadindex].DiggLevel;
-                            WU[threadindex].PageDownload = WS[threadindex].Source;
-                            WU[threadindex].GlobalURL = WS[threadindex].URL;
-                        }
-                        WE[threadindex].Extract_Emails();
-
-                        if (VarSearchType != SearchType.SameWebpage)
-                            if (WU[threadindex].DiggLevel > 0)
-                                lock (objLock)
-                                    WU[threadindex].Extract_URLs(ref UrlsListwithdiggLevel, WU[threadindex].DiggLevel);
-
-                        if (SettingForm.autoSave)
-                        {
-                            if (runningTime >= SettingForm.timeCounter)
+                            lock (objLock)
                             {
-                                lock (objLock)
+                                WE[threadindex].Download = WS[threadindex].Source;
+                                WE[threadindex].url = WS[threadindex].URL;
+
+                                WU[threadindex].DiggLevel = WS[threadindex].DiggLevel;
+                                WU[threadindex].PageDownload = WS[threadindex].Source;
+                                WU[threadindex].GlobalURL = WS[threadindex].URL;
+                            }
+                            WE[threadindex].Extract_Emails();
+
+                            if (VarSearchType != SearchType.SameWebpage)
+                                if (WU[threadindex].DiggLevel > 0)
+                                    lock (objLock)
+                                        WU[threadindex].Extract_URLs(ref UrlsListwithdiggLevel, WU[threadindex].DiggLevel);
+
+                            if (SettingForm.autoSave)
+                            {
+                                if (runningTime >= SettingForm.timeCounter)
                                 {
-                                    autoSaveFile();
+                                    lock (objLock)
+                                    {
+                                        autoSaveFile();
+                                    }
                                 }
                             }
                         }
                     }
+                    catch { }
 
                     lock (objLock)
                     {
