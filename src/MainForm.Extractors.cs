@@ -248,7 +248,7 @@ namespace Website_Emails_Extractor
 
         #region Search State
 
-        private void v() {
+        private void ShowKeywordSearching() {
             // Row 3 at height 41 shows the search status row; height 0 hides it.
             mainTable.RowStyles[3].Height = 41;
             splResult.Panel2Collapsed = false;
@@ -258,7 +258,7 @@ namespace Website_Emails_Extractor
             tlbSearchEmails.Enabled = false;
         }
 
-        private void w() {
+        private void HideKeywordSearching() {
             mainTable.RowStyles[3].Height = 0;
             splResult.Panel2Collapsed = true;
             Stop_Label.Visible = false;
@@ -271,7 +271,7 @@ namespace Website_Emails_Extractor
             urlinQ_label.Text = "0";
         }
 
-        private void x() {
+        private void StopTimerAndCloseOnExit() {
             // The timer is stopped before closing so it cannot fire again during Close.
             timer1.Enabled = false;
             timer1.Stop();
@@ -279,7 +279,7 @@ namespace Website_Emails_Extractor
             if (GlobalVariables.ExitState) Close();
         }
 
-        private void y() {
+        private void ShowURLSearching() {
             mainTable.RowStyles[3].Height = 41;
             splResult.Panel2Collapsed = false;
 
@@ -292,12 +292,12 @@ namespace Website_Emails_Extractor
             tlbSearchEmails.Enabled = false;
         }
 
-        private void z() {
+        private void AddListedURLs() {
             // Appends to URLsList without clearing it first.
             foreach (ListViewItem itm in urls_listBox.Items) URLsList.Add(itm.Text);
         }
 
-        private void aa() {
+        private void HideURLSearching() {
             mainTable.RowStyles[3].Height = 0;
             splResult.Panel2Collapsed = true;
             Stop_Label.Visible = false;
@@ -317,7 +317,7 @@ namespace Website_Emails_Extractor
             tlbSearchEmails.Enabled = true;
         }
 
-        private void ab() {
+        private void CloseOnExit() {
             // check if the exit button is pressed.
             if (GlobalVariables.ExitState) Close();
         }
@@ -326,7 +326,7 @@ namespace Website_Emails_Extractor
         /// Pumps messages while paused, so the UI stays live but the caller blocks. Other event
         /// handlers can run inside this loop.
         /// </summary>
-        private static void af() {
+        private static void WaitWhilePaused() {
             while (GlobalVariables.PauseState)
                 Application.DoEvents();
         }
@@ -334,7 +334,7 @@ namespace Website_Emails_Extractor
         /// <summary>
         /// Forces the list to repaint and processes pending messages before work continues.
         /// </summary>
-        private void ag() {
+        private void RefreshEmailsList() {
             emailsAdd_listView.Refresh();
             Application.DoEvents();
         }
