@@ -26,16 +26,16 @@ namespace Website_Emails_Extractor
             internal MainForm frm;
             bool chkRest = false;
             internal List<String> Domain = new List<String>();
-            public void Extract_URLs(ref List<KeyValuePair<int, string>> ListBox, int digglevel)
+            public void Extract_URLs(ref List<KeyValuePair<int, string>> UrlQueue, int digglevel)
             {
                 try
                 {
-                    MatchCollection match = Regex.Matches(PageDownload, @"(https?://|www\.)([\w-]+\.)+[_\w-]+([_\w\-\.\/\%\&\=\+\?\!\#\;\,]*)", RegexOptions.IgnoreCase);
+                    MatchCollection matchList = Regex.Matches(PageDownload, @"(https?://|www\.)([\w-]+\.)+[_\w-]+([_\w\-\.\/\%\&\=\+\?\!\#\;\,]*)", RegexOptions.IgnoreCase);
                     PageDownload = Regex.Replace(PageDownload, @"(https?://|www\.)([\w-]+\.)+[_\w-]+([_\w\-\.\/\%\&\=\+\?\!\#\;\,]*)", "", RegexOptions.IgnoreCase);
                     string tStr = "";
                     if (VarSearchType == SearchType.WholeWeb) {
-                        foreach (Match match1 in match) {
-                            tStr = match1.Value;
+                        foreach (Match match in matchList) {
+                            tStr = match.Value;
                             chkRest = false;
                             // IsURLValid takes the string by ref, so the checks after it run on
                             // whatever value it leaves.
@@ -51,14 +51,14 @@ namespace Website_Emails_Extractor
                                     }
                                     if (chkRest == false) {
                                         mainUrlList.Add(tStr);
-                                        ListBox.Add(new KeyValuePair<int, string>(digglevel - 1, tStr));
+                                        UrlQueue.Add(new KeyValuePair<int, string>(digglevel - 1, tStr));
                                     }
                                 }
                             }
                         }
                     } else if (VarSearchType == SearchType.SameDomain) {
-                        foreach (Match match1 in match) {
-                            tStr = match1.Value;
+                        foreach (Match match in matchList) {
+                            tStr = match.Value;
                             chkRest = false;
                             if (frm.IsURLValid(ref tStr))
                                 if (tStr.ToLower().IndexOf(main_domain.ToLower() + ".") > 0)
@@ -71,114 +71,114 @@ namespace Website_Emails_Extractor
                                                 }
                                             }
                                             if (chkRest == false) {
-                                                ListBox.Add(new KeyValuePair<int, string>(digglevel - 1, tStr));
+                                                UrlQueue.Add(new KeyValuePair<int, string>(digglevel - 1, tStr));
                                                 mainUrlList.Add(tStr);
                                             }
                                         }
                         }
                     }
                     chkRest = false;
-                    match = null;
-                    match = Regex.Matches(PageDownload, @"(href\=" + '"' + @")([_\w\-\.\/]+)+[_\w-]+([_\w\-\.\/\%\&\=\+\?\!\#\;\,]*)", RegexOptions.IgnoreCase);
+                    matchList = null;
+                    matchList = Regex.Matches(PageDownload, @"(href\=" + '"' + @")([_\w\-\.\/]+)+[_\w-]+([_\w\-\.\/\%\&\=\+\?\!\#\;\,]*)", RegexOptions.IgnoreCase);
                     PageDownload = Regex.Replace(PageDownload, @"(href\=" + '"' + @")([_\w\-\.\/]+)+[_\w-]+([_\w\-\.\/\%\&\=\+\?\!\#\;\,]*)", "", RegexOptions.IgnoreCase);
-                    List<string> C = new List<string>();
-                    foreach (Match match1 in match) {
-                        tStr = match1.Value;
-                        if (!C.Contains(tStr)) C.Add(tStr);
+                    List<string> links = new List<string>();
+                    foreach (Match match in matchList) {
+                        tStr = match.Value;
+                        if (!links.Contains(tStr)) links.Add(tStr);
                         // An href containing "index" is also put at the front so it is resolved
-                        // first. It can then appear twice in C, and the mainUrlList check drops
+                        // first. It can then appear twice in links, and the mainUrlList check drops
                         // the second copy.
-                        if (tStr.IndexOf("index") > 0) C.Insert(0, tStr);
+                        if (tStr.IndexOf("index") > 0) links.Insert(0, tStr);
                     }
-                    match = null;
-                    match = Regex.Matches(PageDownload, @"(href\=')([_\w\-\.\/]+)+[_\w-]+([_\w\-\.\/\%\&\=\+\?\!\#\;\,]*)", RegexOptions.IgnoreCase);
+                    matchList = null;
+                    matchList = Regex.Matches(PageDownload, @"(href\=')([_\w\-\.\/]+)+[_\w-]+([_\w\-\.\/\%\&\=\+\?\!\#\;\,]*)", RegexOptions.IgnoreCase);
                     PageDownload = Regex.Replace(PageDownload, @"(href\=')([_\w\-\.\/]+)+[_\w-]+([_\w\-\.\/\%\&\=\+\?\!\#\;\,]*)", "", RegexOptions.IgnoreCase);
-                    foreach (Match match1 in match) {
-                        tStr = match1.Value;
-                        if (!C.Contains(tStr)) C.Add(tStr);
+                    foreach (Match match in matchList) {
+                        tStr = match.Value;
+                        if (!links.Contains(tStr)) links.Add(tStr);
                     }
-                    match = null;
+                    matchList = null;
                     // Catches bare page names such as "contact.html" that have no href; they
                     // resolve like relative paths.
-                    match = Regex.Matches(PageDownload, @"[_a-zA-Z0-9]+\.(jsp|aspx?|html?)");
-                    foreach (Match match1 in match) {
-                        tStr = match1.Value;
-                        if (!C.Contains(tStr)) C.Add(tStr);
+                    matchList = Regex.Matches(PageDownload, @"[_a-zA-Z0-9]+\.(jsp|aspx?|html?)");
+                    foreach (Match match in matchList) {
+                        tStr = match.Value;
+                        if (!links.Contains(tStr)) links.Add(tStr);
                     }
-                    match = null;
+                    matchList = null;
 
-                    String temp = "";
-                    String temp2 = "";
-                    foreach (string tempp in C) {
+                    String link = "";
+                    String baseURL = "";
+                    foreach (string itemStr in links) {
                         chkRest = false;
                         // Checked per link, so a stop request ends the loop partway through a
                         // page.
                         if (GlobalVariables.StopState) break;
-                        temp2 = "";
+                        baseURL = "";
 
                         // get the temporary string
-                        temp = Regex.Replace(tempp, "href\\=" + '"', "", RegexOptions.IgnoreCase);
-                        temp = Regex.Replace(temp, "href\\='", "", RegexOptions.IgnoreCase);
+                        link = Regex.Replace(itemStr, "href\\=" + '"', "", RegexOptions.IgnoreCase);
+                        link = Regex.Replace(link, "href\\='", "", RegexOptions.IgnoreCase);
 
 
-                        temp2 = GlobalURL;
+                        baseURL = GlobalURL;
 
                         //remove last string after last / (ex.. domain.com/index.html)
-                        if (temp2.EndsWith("/")) temp2 = temp2.Remove(temp2.LastIndexOf("/"));
-                        else if (temp2.StartsWith("https://")) {
+                        if (baseURL.EndsWith("/")) baseURL = baseURL.Remove(baseURL.LastIndexOf("/"));
+                        else if (baseURL.StartsWith("https://")) {
                             // Searching from index 9 (8 for http) skips the slashes of "://", so
                             // the host is never cut.
-                            if ((temp2.IndexOf("/", 9) > 0) && (temp2.Substring(temp2.LastIndexOf("/")).IndexOf(".") > 0)) temp2 = temp2.Remove(temp2.LastIndexOf("/"));
+                            if ((baseURL.IndexOf("/", 9) > 0) && (baseURL.Substring(baseURL.LastIndexOf("/")).IndexOf(".") > 0)) baseURL = baseURL.Remove(baseURL.LastIndexOf("/"));
                         }
-                        else if (temp2.StartsWith("http://")) {
-                            if ((temp2.IndexOf("/", 8) > 0) && (temp2.Substring(temp2.LastIndexOf("/")).IndexOf(".") > 0)) temp2 = temp2.Remove(temp2.LastIndexOf("/"));
+                        else if (baseURL.StartsWith("http://")) {
+                            if ((baseURL.IndexOf("/", 8) > 0) && (baseURL.Substring(baseURL.LastIndexOf("/")).IndexOf(".") > 0)) baseURL = baseURL.Remove(baseURL.LastIndexOf("/"));
                         }
-                        else if ((temp2.IndexOf("/") > 0) && (temp2.Substring(temp2.LastIndexOf("/")).IndexOf(".") > 0)) temp2 = temp2.Remove(temp2.LastIndexOf("/"));
+                        else if ((baseURL.IndexOf("/") > 0) && (baseURL.Substring(baseURL.LastIndexOf("/")).IndexOf(".") > 0)) baseURL = baseURL.Remove(baseURL.LastIndexOf("/"));
 
                         // Each "../" counts one level to climb and "./" stays in the base's folder.
                         // A leading "/" cuts the base back to the host. Any other leading "." is
                         // dropped one character at a time.
-                        if (temp.StartsWith(".") || temp.StartsWith("/")) {
-                            int ttn = 0;
-                            while (temp.StartsWith(".") || temp.StartsWith("/")) {
-                                if (temp.StartsWith("../")) {
-                                    ttn++;
-                                    temp = temp.Remove(0, 3);
+                        if (link.StartsWith(".") || link.StartsWith("/")) {
+                            int levelsUp = 0;
+                            while (link.StartsWith(".") || link.StartsWith("/")) {
+                                if (link.StartsWith("../")) {
+                                    levelsUp++;
+                                    link = link.Remove(0, 3);
                                 }
-                                else if (temp.StartsWith("./")) temp = temp.Remove(0, 2);
-                                else if (temp.StartsWith("/")) {
-                                    if (temp2.StartsWith("https://")) { if (temp2.IndexOf("/", 9) > 0) temp2 = temp2.Remove(temp2.IndexOf("/", 9)); }
-                                    else if (temp2.StartsWith("http://")) { if (temp2.IndexOf("/", 8) > 0) temp2 = temp2.Remove(temp2.IndexOf("/", 8)); }
-                                    else if (temp2.IndexOf("/", 0) > 0) temp2 = temp2.Remove(temp2.IndexOf("/", 0));
-                                    temp = temp.Substring(1);
+                                else if (link.StartsWith("./")) link = link.Remove(0, 2);
+                                else if (link.StartsWith("/")) {
+                                    if (baseURL.StartsWith("https://")) { if (baseURL.IndexOf("/", 9) > 0) baseURL = baseURL.Remove(baseURL.IndexOf("/", 9)); }
+                                    else if (baseURL.StartsWith("http://")) { if (baseURL.IndexOf("/", 8) > 0) baseURL = baseURL.Remove(baseURL.IndexOf("/", 8)); }
+                                    else if (baseURL.IndexOf("/", 0) > 0) baseURL = baseURL.Remove(baseURL.IndexOf("/", 0));
+                                    link = link.Substring(1);
                                 }
-                                else temp = temp.Substring(1);
+                                else link = link.Substring(1);
                             }
-                            while (ttn > 0) {
-                                if (temp2.StartsWith("https://")) { if (temp2.IndexOf("/", 9) > 0) temp2 = temp2.Remove(temp2.LastIndexOf("/")); }
-                                else if (temp2.StartsWith("http://")) { if (temp2.IndexOf("/", 8) > 0) temp2 = temp2.Remove(temp2.LastIndexOf("/")); }
-                                else if (temp2.IndexOf("/", 0) > 0) temp2 = temp2.Remove(temp2.LastIndexOf("/"));
-                                ttn--;
+                            while (levelsUp > 0) {
+                                if (baseURL.StartsWith("https://")) { if (baseURL.IndexOf("/", 9) > 0) baseURL = baseURL.Remove(baseURL.LastIndexOf("/")); }
+                                else if (baseURL.StartsWith("http://")) { if (baseURL.IndexOf("/", 8) > 0) baseURL = baseURL.Remove(baseURL.LastIndexOf("/")); }
+                                else if (baseURL.IndexOf("/", 0) > 0) baseURL = baseURL.Remove(baseURL.LastIndexOf("/"));
+                                levelsUp--;
                             }
                         }
-                        temp2 = temp2 + "/" + temp;
+                        baseURL = baseURL + "/" + link;
                         // mailto links and URLs containing "posting" are never queued.
-                        if (frm.IsURLValid(ref temp2) && temp2.IndexOf("mailto") < 0 && temp2.IndexOf("posting") < 0) {
-                            if (!mainUrlList.Contains(temp2)) {
+                        if (frm.IsURLValid(ref baseURL) && baseURL.IndexOf("mailto") < 0 && baseURL.IndexOf("posting") < 0) {
+                            if (!mainUrlList.Contains(baseURL)) {
                                 foreach (string str in Domain) {
-                                    if (temp2.Contains(str)) {
+                                    if (baseURL.Contains(str)) {
                                         chkRest = true;
                                         break;
                                     }
                                 }
                                 if (chkRest == false) {
-                                    mainUrlList.Add(temp2);
-                                    ListBox.Add(new KeyValuePair<int, string>(digglevel - 1, temp2));
+                                    mainUrlList.Add(baseURL);
+                                    UrlQueue.Add(new KeyValuePair<int, string>(digglevel - 1, baseURL));
                                 }
                             }
                         }
                     }
-                    C = null;
+                    links = null;
                 }
                 catch { }
             }
@@ -205,14 +205,14 @@ namespace Website_Emails_Extractor
             public void Extract_Emails()
             {
                 int i = frm.emailsAdd_listView.Items.Count;
-                MatchCollection match;
+                MatchCollection matchList;
                 String tStr = "";
                 listviewitem.Clear();
                 try {
                     if (Download.Length > 0) {
-                        match = Regex.Matches(Download, frm.pattern);
-                        foreach (Match match1 in match) {
-                            tStr = match1.Value.ToLower();
+                        matchList = Regex.Matches(Download, frm.pattern);
+                        foreach (Match match in matchList) {
+                            tStr = match.Value.ToLower();
                             if (frm.IsEmailValid(tStr, GlobalListsClass.BlockEmail_List, GlobalListsClass.MustEmail_List)) {
                                 listviewitem.Add(tStr);
 
