@@ -331,7 +331,7 @@ namespace Website_Emails_Extractor
 				this.levelCountURL.Name = "levelCountURL";
 				this.levelCountURL.ReadOnly = true;
 				this.levelCountURL.Value = new decimal(new int[] { 3, 0, 0, 0});
-				this.levelCountURL.ValueChanged += new System.EventHandler(this.numericUpDown1_ValueChanged);
+				this.levelCountURL.ValueChanged += new System.EventHandler(this.levelCountURL_ValueChanged);
 				// 
 				// label6
 				// 
@@ -362,7 +362,7 @@ namespace Website_Emails_Extractor
 				this.chkDuplicateEmailsURL.ForeColor = System.Drawing.Color.IndianRed;
 				this.chkDuplicateEmailsURL.Name = "chkDuplicateEmailsURL";
 				this.chkDuplicateEmailsURL.UseVisualStyleBackColor = true;
-				this.chkDuplicateEmailsURL.CheckedChanged += new System.EventHandler(this.searchduplicates_checkBox_CheckedChanged);
+				this.chkDuplicateEmailsURL.CheckedChanged += new System.EventHandler(this.chkDuplicateEmailsURL_CheckedChanged);
 				// 
 				// panel4
 				// 
@@ -1313,19 +1313,19 @@ namespace Website_Emails_Extractor
 				// 
 				this.helpOnline.Name = "helpOnline";
 				resources.ApplyResources(this.helpOnline, "helpOnline");
-				this.helpOnline.Click += new System.EventHandler(this.onlineHelpToolStripMenuItem_Click);
+				this.helpOnline.Click += new System.EventHandler(this.helpOnline_Click);
 				// 
 				// helpActivate
 				// 
 				this.helpActivate.Name = "helpActivate";
 				resources.ApplyResources(this.helpActivate, "helpActivate");
-				this.helpActivate.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+				this.helpActivate.Click += new System.EventHandler(this.helpActivate_Click);
 				// 
 				// helpDeactivate
 				// 
 				this.helpDeactivate.Name = "helpDeactivate";
 				resources.ApplyResources(this.helpDeactivate, "helpDeactivate");
-				this.helpDeactivate.Click += new System.EventHandler(this.toolStripMenuItem2_Click);
+				this.helpDeactivate.Click += new System.EventHandler(this.helpDeactivate_Click);
 				// 
 				// helpCheckUpdate
 				// 

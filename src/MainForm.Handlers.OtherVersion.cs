@@ -83,9 +83,10 @@ namespace Website_Emails_Extractor
         #region Multithreading function
 
         /// <summary>
-        /// Worker loop for one thread; o is the thread's index into WS, WE, WU and doneEvent. It
-        /// takes the next URL from the shared queue, downloads it, extracts e-mails and, when depth
-        /// remains, queues further links, until the queue is empty or StopState is set.
+        /// Worker loop for one thread; o is the thread's index into pageSources, emailExtractors,
+        /// urlExtractors and doneEvent. It takes the next URL from the shared queue, downloads it,
+        /// extracts e-mails and, when depth remains, queues further links, until the queue is empty
+        /// or StopState is set.
         /// </summary>
         private void DoWork(object o)
         {
@@ -101,15 +102,15 @@ namespace Website_Emails_Extractor
                             // never take the same URL.
                             if (UrlsListwithdiggLevel.Count > 0)
                             {
-                                WS[(Int32)o].URL = UrlsListwithdiggLevel[0].Value;
-                                WS[(Int32)o].DiggLevel = UrlsListwithdiggLevel[0].Key;
+                                pageSources[(Int32)o].URL = UrlsListwithdiggLevel[0].Value;
+                                pageSources[(Int32)o].DiggLevel = UrlsListwithdiggLevel[0].Key;
                                 UrlsListwithdiggLevel.Remove(UrlsListwithdiggLevel[0]);
                             }
                             else
                             {
                                 // An empty URL marks this worker idle; the break leaves the loop
                                 // and the finally signals doneEvent.
-                                WS[(Int32)o].URL = "";
+                                pageSources[(Int32)o].URL = "";
                                 break;
                             }
                         }
@@ -122,28 +123,28 @@ namespace Website_Emails_Extractor
                         // A page that fails is skipped; the worker goes on with the next URL.
                         try
                         {
-                            if (WS[(Int32)o].URL != "")
+                            if (pageSources[(Int32)o].URL != "")
                             {
                                 // The download runs outside the lock so other workers can dequeue
                                 // while this page loads.
-                                WS[(Int32)o].GetPageSource();
+                                pageSources[(Int32)o].GetPageSource();
                                 // The page source and URL are copied into this thread's extractors
                                 // under the lock, matching the queue access above.
                                 lock (objLock)
                                 {
-                                    WE[(Int32)o].Download = WS[(Int32)o].Source;
-                                    WE[(Int32)o].url = WS[(Int32)o].URL;
-                                    WU[(Int32)o].DiggLevel = WS[(Int32)o].DiggLevel;
-                                    WU[(Int32)o].PageDownload = WS[(Int32)o].Source;
-                                    WU[(Int32)o].GlobalURL = WS[(Int32)o].URL;
+                                    emailExtractors[(Int32)o].Download = pageSources[(Int32)o].Source;
+                                    emailExtractors[(Int32)o].url = pageSources[(Int32)o].URL;
+                                    urlExtractors[(Int32)o].DiggLevel = pageSources[(Int32)o].DiggLevel;
+                                    urlExtractors[(Int32)o].PageDownload = pageSources[(Int32)o].Source;
+                                    urlExtractors[(Int32)o].GlobalURL = pageSources[(Int32)o].URL;
                                 }
-                                WE[(Int32)o].Extract_Emails();
+                                emailExtractors[(Int32)o].Extract_Emails();
                                 // Links are followed only when searching beyond the same page and the
                                 // depth counter is above zero; Extract_URLs adds to the shared queue
                                 // through ref, under objLock like the dequeue above.
-                                if (VarSearchType != SearchType.SameWebpage && WU[(Int32)o].DiggLevel > 0)
+                                if (VarSearchType != SearchType.SameWebpage && urlExtractors[(Int32)o].DiggLevel > 0)
                                     lock (objLock)
-                                        WU[(Int32)o].Extract_URLs(ref UrlsListwithdiggLevel, WU[(Int32)o].DiggLevel);
+                                        urlExtractors[(Int32)o].Extract_URLs(ref UrlsListwithdiggLevel, urlExtractors[(Int32)o].DiggLevel);
 
                                 // runningTime counts timer ticks since the last save; auto-save starts
                                 // once it reaches the configured count.
@@ -165,15 +166,15 @@ namespace Website_Emails_Extractor
                             {
                                 break;
                             }
-                            // WE url can be null or empty when no page has been handled on this
+                            // The e-mail extractor's url can be null or empty when no page has been handled on this
                             // thread yet.
-                            if (WE[(Int32)o].url != "" && WE[(Int32)o].url != null)
+                            if (emailExtractors[(Int32)o].url != "" && emailExtractors[(Int32)o].url != null)
                             {
                                 // Invoke is needed because the status label belongs to the UI
                                 // thread; it runs while objLock is held.
                                 url_status.Invoke((MethodInvoker)delegate
                                   {
-                                      url_status.Text = WE[(Int32)o].url;
+                                      url_status.Text = emailExtractors[(Int32)o].url;
                                   });
                             }
                             if (GlobalVariables.StopState)
@@ -252,7 +253,7 @@ namespace Website_Emails_Extractor
         /// The URL-tab depth control and the search-engine tab control are kept equal; changes are
         /// ignored while a job is running.
         /// </summary>
-        private void numericUpDown1_ValueChanged(object sender, EventArgs e)
+        private void levelCountURL_ValueChanged(object sender, EventArgs e)
         {
             if (!GlobalVariables.IsBusy)
             {
@@ -265,7 +266,7 @@ namespace Website_Emails_Extractor
         /// The duplicate-search setting is mirrored to the search-engine tab checkbox, and only
         /// while no job is running.
         /// </summary>
-        private void searchduplicates_checkBox_CheckedChanged(object sender, EventArgs e)
+        private void chkDuplicateEmailsURL_CheckedChanged(object sender, EventArgs e)
         {
             if (!GlobalVariables.IsBusy)
             {
@@ -502,7 +503,7 @@ namespace Website_Emails_Extractor
             catch
             {
 
-                ShowMessagee();
+                ShowNoDataMessage();
 
 
             }
@@ -651,17 +652,17 @@ namespace Website_Emails_Extractor
                     }
                 }
                 else
-                    ShowMessagee();
+                    ShowNoDataMessage();
             }
             catch
             {
 
-                ShowMessagee();
+                ShowNoDataMessage();
             }
 
         }
 
-        private void ShowMessagee()
+        private void ShowNoDataMessage()
         {
             Nobugz.PatchMsgBox(new string[] { lstAlertBox.Items[42].ToString() });
             MessageBox.Show(lstAlertBox.Items[16].ToString(), lstAlertBox.Items[17].ToString(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -906,18 +907,18 @@ namespace Website_Emails_Extractor
             form.ShowDialog();
         }
 
-        private void onlineHelpToolStripMenuItem_Click(object sender, EventArgs e)
+        private void helpOnline_Click(object sender, EventArgs e)
         {
             WebFunctionClass.URLOPEN(GlobalVariables.Help);
 
         }
 
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void helpActivate_Click(object sender, EventArgs e)
         {
             this.BUY();
         }
 
-        private void toolStripMenuItem2_Click(object sender, EventArgs e)
+        private void helpDeactivate_Click(object sender, EventArgs e)
         {
             Nobugz.PatchMsgBox(new string[] { lstAlertBox.Items[43].ToString(), lstAlertBox.Items[44].ToString() });
             if (MessageBox.Show(lstAlertBox.Items[32].ToString(), lstAlertBox.Items[33].ToString(), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -1261,7 +1262,7 @@ namespace Website_Emails_Extractor
             // The mirror runs even while busy; the list is rebuilt only when idle.
             chkDuplicateEmailsURL.Checked = chkDuplicateEmailsSE.Checked;
             if (!GlobalVariables.IsBusy)
-                Listuniqueoruplicate();
+                ListUniqueOrDuplicate();
 
         }
 

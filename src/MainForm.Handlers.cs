@@ -26,13 +26,13 @@ namespace Website_Emails_Extractor
                     {
                         if (UrlsListwithdiggLevel.Count > 0)
                         {
-                            WS[threadindex].URL = UrlsListwithdiggLevel[0].Value;
-                            WS[threadindex].DiggLevel = UrlsListwithdiggLevel[0].Key;
+                            pageSources[threadindex].URL = UrlsListwithdiggLevel[0].Value;
+                            pageSources[threadindex].DiggLevel = UrlsListwithdiggLevel[0].Key;
                             UrlsListwithdiggLevel.Remove(UrlsListwithdiggLevel[0]);
                         }
                         else
                         {
-                            WS[threadindex].URL = "";
+                            pageSources[threadindex].URL = "";
                             break;
                         }
                     }
@@ -43,25 +43,25 @@ namespace Website_Emails_Extractor
                     // A page that fails is skipped; the worker goes on with the next URL.
                     try
                     {
-                        if (WS[threadindex].URL != "")
+                        if (pageSources[threadindex].URL != "")
                         {
-                            WS[threadindex].GetPageSource();
+                            pageSources[threadindex].GetPageSource();
 
                             lock (objLock)
                             {
-                                WE[threadindex].Download = WS[threadindex].Source;
-                                WE[threadindex].url = WS[threadindex].URL;
+                                emailExtractors[threadindex].Download = pageSources[threadindex].Source;
+                                emailExtractors[threadindex].url = pageSources[threadindex].URL;
 
-                                WU[threadindex].DiggLevel = WS[threadindex].DiggLevel;
-                                WU[threadindex].PageDownload = WS[threadindex].Source;
-                                WU[threadindex].GlobalURL = WS[threadindex].URL;
+                                urlExtractors[threadindex].DiggLevel = pageSources[threadindex].DiggLevel;
+                                urlExtractors[threadindex].PageDownload = pageSources[threadindex].Source;
+                                urlExtractors[threadindex].GlobalURL = pageSources[threadindex].URL;
                             }
-                            WE[threadindex].Extract_Emails();
+                            emailExtractors[threadindex].Extract_Emails();
 
                             if (VarSearchType != SearchType.SameWebpage)
-                                if (WU[threadindex].DiggLevel > 0)
+                                if (urlExtractors[threadindex].DiggLevel > 0)
                                     lock (objLock)
-                                        WU[threadindex].Extract_URLs(ref UrlsListwithdiggLevel, WU[threadindex].DiggLevel);
+                                        urlExtractors[threadindex].Extract_URLs(ref UrlsListwithdiggLevel, urlExtractors[threadindex].DiggLevel);
 
                             if (SettingForm.autoSave)
                             {
@@ -91,27 +91,27 @@ namespace Website_Emails_Extractor
                         if (GlobalVariables.StopState == true)
                             break;
 
-                        if (WE[threadindex].url != "" && WE[threadindex].url != null)
+                        if (emailExtractors[threadindex].url != "" && emailExtractors[threadindex].url != null)
                         {
                             url_status.Invoke(new MethodInvoker(() =>
                             {
-                                if (WE[threadindex].listviewitem.Count > 0)
+                                if (emailExtractors[threadindex].listviewitem.Count > 0)
                                 {
                                     lstURLsList.Items.Add((lstURLsList.Items.Count + 1).ToString(), 5);
-                                    lstURLsList.Items[lstURLsList.Items.Count - 1].SubItems.Add(WS[threadindex].URL.ToString());
-                                    lstURLsList.Items[lstURLsList.Items.Count - 1].SubItems.Add(WE[threadindex].listviewitem.Count.ToString());
+                                    lstURLsList.Items[lstURLsList.Items.Count - 1].SubItems.Add(pageSources[threadindex].URL.ToString());
+                                    lstURLsList.Items[lstURLsList.Items.Count - 1].SubItems.Add(emailExtractors[threadindex].listviewitem.Count.ToString());
                                     lstURLsList.EnsureVisible(lstURLsList.Items.Count - 1);
-                                    addinlistview(WE[threadindex].listviewitem, WE[threadindex].url);
+                                    addinlistview(emailExtractors[threadindex].listviewitem, emailExtractors[threadindex].url);
                                 }
                                 else
                                 {
                                     lstURLsList.Items.Add((lstURLsList.Items.Count + 1).ToString(), 5);
-                                    lstURLsList.Items[lstURLsList.Items.Count - 1].SubItems.Add(WS[threadindex].URL.ToString());
+                                    lstURLsList.Items[lstURLsList.Items.Count - 1].SubItems.Add(pageSources[threadindex].URL.ToString());
                                     lstURLsList.Items[lstURLsList.Items.Count - 1].SubItems.Add("0");
                                     lstURLsList.EnsureVisible(lstURLsList.Items.Count - 1);
                                 }
                                 
-                                url_status.Text = WE[threadindex].url;
+                                url_status.Text = emailExtractors[threadindex].url;
                                 urlscan_label.Text = (++urlCtr).ToString();
                                 urlinQ_label.Text = UrlsListwithdiggLevel.Count.ToString();
                              }));
@@ -176,14 +176,14 @@ namespace Website_Emails_Extractor
             }
         }
 
-        private void numericUpDown1_ValueChanged(object sender, EventArgs e)
+        private void levelCountURL_ValueChanged(object sender, EventArgs e)
         {
             if (GlobalVariables.IsBusy) return;
             GlobalListsClass.DiggLevel = (int)levelCountURL.Value;
             levelCountSE.Value = levelCountURL.Value;
         }
 
-        private void searchduplicates_checkBox_CheckedChanged(object sender, EventArgs e)
+        private void chkDuplicateEmailsURL_CheckedChanged(object sender, EventArgs e)
         {
             if (GlobalVariables.IsBusy) return;
             GlobalListsClass.SearchDuplicate = chkDuplicateEmailsURL.Checked;
@@ -374,7 +374,7 @@ namespace Website_Emails_Extractor
             }
             catch
             {
-                ShowMessagee();
+                ShowNoDataMessage();
             }
             finally
             {
@@ -490,15 +490,15 @@ namespace Website_Emails_Extractor
                     }
                 }
                 else
-                    ShowMessagee();
+                    ShowNoDataMessage();
             }
             catch
             {
-                ShowMessagee();
+                ShowNoDataMessage();
             }
         }
 
-        private void ShowMessagee()
+        private void ShowNoDataMessage()
         {
                 Nobugz.PatchMsgBox(lstAlertBox.Items[42].ToString());
                 MessageBox.Show(lstAlertBox.Items[16].ToString(), lstAlertBox.Items[17].ToString(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -604,7 +604,7 @@ namespace Website_Emails_Extractor
         {
             chkDuplicateEmailsURL.Checked = chkDuplicateEmailsSE.Checked;
             if (GlobalVariables.IsBusy) return;
-            Listuniqueoruplicate();
+            ListUniqueOrDuplicate();
         }
 
         private void levelCountSE_ValueChanged(object sender, EventArgs e)
@@ -741,17 +741,17 @@ namespace Website_Emails_Extractor
             aboutBox1.ShowDialog();
         }
 
-        private void onlineHelpToolStripMenuItem_Click(object sender, EventArgs e)
+        private void helpOnline_Click(object sender, EventArgs e)
         {
             WebFunctionClass.URLOPEN(GlobalVariables.Help);
         }
 
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void helpActivate_Click(object sender, EventArgs e)
         {
             BUY();
         }
 
-        private void toolStripMenuItem2_Click(object sender, EventArgs e)
+        private void helpDeactivate_Click(object sender, EventArgs e)
         {
             Nobugz.PatchMsgBox(new string[] { lstAlertBox.Items[43].ToString(), lstAlertBox.Items[44].ToString() });
             if (MessageBox.Show(lstAlertBox.Items[32].ToString(), lstAlertBox.Items[33].ToString(), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)

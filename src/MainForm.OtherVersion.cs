@@ -29,20 +29,20 @@ namespace Website_Emails_Extractor
         private int threadInitialzed;
         private int index2;
         private string DownLoadString = "";
-        private string ssss = "";
+        private string DownLoadURL = "";
         private List<string> URLsList = new List<string>();
         private List<string> EmailsList = new List<string>();
         private List<string> ignorelist = new List<string>();
-        private List<CWebPageSource> WS = new List<CWebPageSource>();
+        private List<CWebPageSource> pageSources = new List<CWebPageSource>();
         private BackgroundWorker thread1;
         private BackgroundWorker thread2;
         private OpenFileDialog openFileDialog1;
-        private int i = 0;
+        private int urlIndex = 0;
         private bool searchEnginesCount = false;
         private bool chkRest = false;
         private string pattern = @"([a-zA-Z0-9_\-\.]+)@([a-zA-Z0-9_\-\.]+)\.([a-zA-Z]{2,5})";
-        private List<ExtractURL> WU = new List<ExtractURL>();
-        private List<ExtractEmails> WE = new List<ExtractEmails>();
+        private List<ExtractURL> urlExtractors = new List<ExtractURL>();
+        private List<ExtractEmails> emailExtractors = new List<ExtractEmails>();
         private object objLock = new object();
         private int urlCtr = 0;
         private BackgroundWorker filter_thread;
@@ -352,10 +352,10 @@ namespace Website_Emails_Extractor
             }
             GlobalListsClass.SetBlockedData();
             GlobalListsClass.KeywordsInList();
-            this.Listuniqueoruplicate();
+            this.ListUniqueOrDuplicate();
         }
 
-        private void Listuniqueoruplicate()
+        private void ListUniqueOrDuplicate()
         {
             try
             {
@@ -402,12 +402,12 @@ namespace Website_Emails_Extractor
 
         private void thread1_DoWork(object sender, DoWorkEventArgs e)
         {
-            this.Extract_URLs(ref this.URLsList, this.DownLoadString, this.ssss);
+            this.Extract_URLs(ref this.URLsList, this.DownLoadString, this.DownLoadURL);
         }
 
         private void thread2_DoWork(object sender, DoWorkEventArgs e)
         {
-            this.Extract_Emails(this.DownLoadString, this.ssss);
+            this.Extract_Emails(this.DownLoadString, this.DownLoadURL);
         }
 
         private string GetDomain(string url)
@@ -632,9 +632,9 @@ namespace Website_Emails_Extractor
             this.GetCompanyURLs();
 
             maxCount1 = this.URLsList.Count;
-            while ((this.i < maxCount1) && !GlobalVariables.StopState)
+            while ((this.urlIndex < maxCount1) && !GlobalVariables.StopState)
             {
-                this.URLExecute(ref this.i, this.URLsList, maxCount1);
+                this.URLExecute(ref this.urlIndex, this.URLsList, maxCount1);
             }
             this.CompanyUrls.Clear();
             for (k1 = 0; (k1 < GlobalListsClass.DiggLevel) && !GlobalVariables.StopState; ++k1)
@@ -644,15 +644,15 @@ namespace Website_Emails_Extractor
                     break;
                 }
                 maxCount1 = this.URLsList.Count;
-                while ((this.i < maxCount1) && !GlobalVariables.StopState)
+                while ((this.urlIndex < maxCount1) && !GlobalVariables.StopState)
                 {
-                    this.URLExecute(ref this.i, this.URLsList, maxCount1);
+                    this.URLExecute(ref this.urlIndex, this.URLsList, maxCount1);
                 }
             }
             maxCount1 = this.URLsList.Count;
-            while ((this.i < maxCount1) && !GlobalVariables.StopState)
+            while ((this.urlIndex < maxCount1) && !GlobalVariables.StopState)
             {
-                this.URLExecute(ref this.i, this.URLsList, maxCount1);
+                this.URLExecute(ref this.urlIndex, this.URLsList, maxCount1);
             }
 
             #endregion
@@ -826,7 +826,7 @@ namespace Website_Emails_Extractor
             }
             maxCount = this.SearchEngineUrls.Count;
             this.searchEnginesCount = true;
-            this.URLExecute(ref this.i, this.SearchEngineUrls, maxCount);
+            this.URLExecute(ref this.urlIndex, this.SearchEngineUrls, maxCount);
             string[] words = Query.Split(new char[] { '+' });
             List<string> KeyWordsList = new List<string>();
             KeyWordsList = this.URLsList;

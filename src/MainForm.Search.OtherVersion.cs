@@ -239,7 +239,7 @@ namespace Website_Emails_Extractor
 
         #region Extract_URLs
      
-        private void Extract_URLs(ref List<string> ListBox, string PageDownload, string GlobalURL)
+        private void Extract_URLs(ref List<string> UrlQueue, string PageDownload, string GlobalURL)
         {
             try
             {
@@ -269,7 +269,7 @@ namespace Website_Emails_Extractor
 
                         if (IsURLValid(ref ss) 
                             && ss.IndexOf("posting")<0 
-                                && !ListBox.Contains(ss))
+                                && !UrlQueue.Contains(ss))
                         {
                             // A link containing any restricted-domain string is dropped.
                             foreach (string restd in restDomain)
@@ -284,7 +284,7 @@ namespace Website_Emails_Extractor
                             }
 
                             if (!chkRest)
-                                ListBox.Add(ss);
+                                UrlQueue.Add(ss);
                         }
                     }
 
@@ -297,7 +297,7 @@ namespace Website_Emails_Extractor
 
                         if (IsURLValid(ref ss)
                             && ss.ToLower().IndexOf(main_domain.ToLower() + ".") > 0)
-                            if (!ListBox.Contains(ss) 
+                            if (!UrlQueue.Contains(ss) 
                                 && ss.IndexOf("posting") < 0
                                     && !mainUrlList.Contains(ss))
                             {
@@ -314,7 +314,7 @@ namespace Website_Emails_Extractor
 
                                 if (!chkRest)
                                 {
-                                    ListBox.Add(ss);
+                                    UrlQueue.Add(ss);
                                     // mainUrlList records every same-domain link ever queued
                                     // during the run, so a page is not queued twice across levels.
                                     mainUrlList.Add(ss);
@@ -497,7 +497,7 @@ namespace Website_Emails_Extractor
                     if (IsURLValid(ref tmpLink) 
                         && tmpLink.IndexOf("mailto") < 0
                             && tmpLink.IndexOf("posting")<0)
-                        if (!ListBox.Contains(tmpLink))
+                        if (!UrlQueue.Contains(tmpLink))
                         {
                             
                             foreach (string restd in restDomain)
@@ -512,7 +512,7 @@ namespace Website_Emails_Extractor
                             }
                             
                             if(!chkRest)
-                              ListBox.Add(tmpLink);
+                              UrlQueue.Add(tmpLink);
                         }
                 }
 
@@ -1197,9 +1197,9 @@ namespace Website_Emails_Extractor
 
             GlobalVariables.StopState = false;
             
-            WS.Clear();
-            WE.Clear();
-            WU.Clear();
+            pageSources.Clear();
+            emailExtractors.Clear();
+            urlExtractors.Clear();
 
             // The caller's list is copied into URLsList only when the two lists differ in size.
             // When the caller passes URLsList itself, the sizes match and no copy is made.
@@ -1247,18 +1247,18 @@ namespace Website_Emails_Extractor
 
             for (int i = 0; i < threadInitialzed; i++)
             {
-                WS.Add(new CWebPageSource());
+                pageSources.Add(new CWebPageSource());
 
-                WU.Add(new ExtractURL());
+                urlExtractors.Add(new ExtractURL());
 
-                WE.Add(new ExtractEmails());
+                emailExtractors.Add(new ExtractEmails());
                 
                 foreach (string s in restDomain)
                 {
 
                     string tmpStr = s;
                 
-                    WU[i].Domain.Add(tmpStr);
+                    urlExtractors[i].Domain.Add(tmpStr);
 
                 }
 

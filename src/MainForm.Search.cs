@@ -196,11 +196,11 @@ namespace Website_Emails_Extractor
             MainThread.Abort();
         }
         /// <summary>
-        /// Collects candidate links from one downloaded page into ListBox, resolving relative ones
+        /// Collects candidate links from one downloaded page into UrlQueue, resolving relative ones
         /// against GlobalURL. Any exception silently ends the page, and links added before it stay
-        /// in ListBox.
+        /// in UrlQueue.
         /// </summary>
-        void Extract_URLs(ref List<string> ListBox, string PageDownload, string GlobalURL)
+        void Extract_URLs(ref List<string> UrlQueue, string PageDownload, string GlobalURL)
         {
             try
             {
@@ -221,7 +221,7 @@ namespace Website_Emails_Extractor
                         chkRest = false;
                         if (IsURLValid(ref URL_string) && URL_string.IndexOf("posting") < 0)
                         {
-                            if (!ListBox.Contains(URL_string))
+                            if (!UrlQueue.Contains(URL_string))
                             {
                                 foreach (string itemStr in restDomain)
                                 {
@@ -232,7 +232,7 @@ namespace Website_Emails_Extractor
                                     }
                                 }
                                 if (!chkRest)
-                                    ListBox.Add(URL_string);
+                                    UrlQueue.Add(URL_string);
                             }
                         }
                     }
@@ -245,7 +245,7 @@ namespace Website_Emails_Extractor
                         URL_string = match.Value;
                         chkRest = false;
                         if (IsURLValid(ref URL_string) && URL_string.ToLower().IndexOf(main_domain.ToLower() + ".") > 0)
-                            if (!ListBox.Contains(URL_string) && URL_string.IndexOf("posting") < 0)
+                            if (!UrlQueue.Contains(URL_string) && URL_string.IndexOf("posting") < 0)
                                 if (!mainUrlList.Contains(URL_string))
                                 {
                                     foreach (string itemStr in restDomain)
@@ -258,7 +258,7 @@ namespace Website_Emails_Extractor
                                     }
                                     if (!chkRest)
                                     {
-                                        ListBox.Add(URL_string);
+                                        UrlQueue.Add(URL_string);
                                         mainUrlList.Add(URL_string);
                                     }
                                 }
@@ -278,7 +278,7 @@ namespace Website_Emails_Extractor
                     if (!AddUrlList.Contains(URL_string))
                         AddUrlList.Add(URL_string);
                     // Links containing "index" past their first character are also placed at the
-                    // front. This can list them twice, which the ListBox.Contains check below
+                    // front. This can list them twice, which the UrlQueue.Contains check below
                     // absorbs.
                     if (URL_string.IndexOf("index") > 0)
                         AddUrlList.Insert(0, URL_string);
@@ -397,7 +397,7 @@ namespace Website_Emails_Extractor
                     // is already queued.
                     GlobalURL_Copy = GlobalURL_Copy + "/" + URL;
                     if (IsURLValid(ref GlobalURL_Copy) && GlobalURL_Copy.IndexOf("mailto") < 0 && GlobalURL_Copy.IndexOf("posting") < 0)
-                        if (!ListBox.Contains(GlobalURL_Copy))
+                        if (!UrlQueue.Contains(GlobalURL_Copy))
                         {
                             foreach (string restStr in restDomain)
                             {
@@ -409,7 +409,7 @@ namespace Website_Emails_Extractor
                             }
                             if (!chkRest)
                             {
-                                ListBox.Add(GlobalURL_Copy);
+                                UrlQueue.Add(GlobalURL_Copy);
                             }
                         }
                 }
@@ -921,9 +921,9 @@ namespace Website_Emails_Extractor
 
             int temp = index;
             GlobalVariables.StopState = false;
-            WS.Clear();
-            WE.Clear();
-            WU.Clear();
+            pageSources.Clear();
+            emailExtractors.Clear();
+            urlExtractors.Clear();
             if (!(Urlslist.Count == URLsList.Count))
             {
                 foreach (string itemStr in Urlslist)
@@ -972,12 +972,12 @@ namespace Website_Emails_Extractor
             // Thread
             for (int threadCount = 0; threadCount < threadInitialzed; threadCount++)
             {
-                WS.Add(new CWebPageSource());
-                WU.Add(new ExtractURL { frm = this });
-                WE.Add(new ExtractEmails { frm = this });
+                pageSources.Add(new CWebPageSource());
+                urlExtractors.Add(new ExtractURL { frm = this });
+                emailExtractors.Add(new ExtractEmails { frm = this });
                 foreach (string itemStr in restDomain)
                 {
-                    WU[threadCount].Domain.Add(itemStr);
+                    urlExtractors[threadCount].Domain.Add(itemStr);
                 }
                 // The event is created before the work item is queued, so it already exists when
                 // the callback runs. threadCount is passed as the work item's state.

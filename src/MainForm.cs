@@ -19,19 +19,19 @@ namespace Website_Emails_Extractor
 		int runningTime = 0;
 		int saveCounter = 0 ;
 		string DownLoadString = "";
-		string ssss = "";
+		string DownLoadURL = "";
 		private List<string> URLsList = new List<string>();
 		private List<string> EmailsList = new List<string>();
 		private List<string> ignorelist = new List<string>();
-		private List<CWebPageSource> WS = new List<CWebPageSource>();
-		private int i = 0;
+		private List<CWebPageSource> pageSources = new List<CWebPageSource>();
+		private int urlIndex = 0;
 		bool searchEnginesCount = false;
 		bool chkRest = false;
 		private string pattern = "([a-zA-Z0-9_\\-\\.]+)@([a-zA-Z0-9_\\-\\.]+)\\.([a-zA-Z]{2,5})";
 		const string FullURLPattern = @"(https?://|www\.)([\w-]+\.)+[\w-]+([\w\-\.\/\?\%\&\=\+\;\#\,\!\?]*)";
 		Thread MainThread;
-		private List<ExtractURL> WU = new List<ExtractURL>();
-		private List<ExtractEmails> WE = new List<ExtractEmails>();
+		private List<ExtractURL> urlExtractors = new List<ExtractURL>();
+		private List<ExtractEmails> emailExtractors = new List<ExtractEmails>();
 		List<string> boxList = new List<string>();
 		List<string> CompanyUrls;
 		List<string> SearchEngines;
@@ -365,11 +365,11 @@ namespace Website_Emails_Extractor
 	     	GlobalListsClass.SetBlockedData();
 			GlobalListsClass.KeywordsInList();
 
-			Listuniqueoruplicate();
+			ListUniqueOrDuplicate();
 
 		}
 
-		private void Listuniqueoruplicate()
+		private void ListUniqueOrDuplicate()
 		{
 			try
             {
@@ -424,12 +424,12 @@ namespace Website_Emails_Extractor
 
 		private void thread1_DoWork(object sender, DoWorkEventArgs e)
 		{
-			Extract_URLs(ref URLsList, this.DownLoadString, ssss);
+			Extract_URLs(ref URLsList, this.DownLoadString, DownLoadURL);
 		}
 
 		private void thread2_DoWork(object sender, DoWorkEventArgs e)
 		{
-			Extract_Emails(this.DownLoadString,ssss);
+			Extract_Emails(this.DownLoadString,DownLoadURL);
 		}
 
 		private string GetDomain(string url)
@@ -674,16 +674,16 @@ namespace Website_Emails_Extractor
             else
             {
 				bool stopped = false;
-				// This loop only ends through URLExecute moving i forward via ref, or through a
-				// stop request. Nothing else here changes i.
-				while (i < urlCount)
+				// This loop only ends through URLExecute moving urlIndex forward via ref, or
+				// through a stop request. Nothing else here changes urlIndex.
+				while (urlIndex < urlCount)
 				{
 
 					if (GlobalVariables.StopState)
 					{
 						break;
 					}
-					URLExecute(ref i, URLsList, urlCount);
+					URLExecute(ref urlIndex, URLsList, urlCount);
 					// Checked after the call as well, so a stop during a page also skips the depth
 					// levels and the final pass.
 					if (GlobalVariables.StopState)
@@ -704,16 +704,16 @@ namespace Website_Emails_Extractor
 							break;
 						}
 						// Re-read at every level so URLs appended during the previous level are
-						// crawled next. i carries on from where the previous level stopped.
+						// crawled next. urlIndex carries on from where the previous level stopped.
 						urlCount = this.URLsList.Count;
-						while (i < urlCount)
+						while (urlIndex < urlCount)
 						{
 							if (GlobalVariables.StopState)
 							{
 								stopped = true;
 								break;
 							}
-							URLExecute(ref i, URLsList, urlCount);
+							URLExecute(ref urlIndex, URLsList, urlCount);
 						}
 						if (stopped)
 						{
@@ -724,13 +724,13 @@ namespace Website_Emails_Extractor
 					{
 						// A final pass crawls URLs found during the last depth level.
 						urlCount = this.URLsList.Count;
-						while (i < urlCount)
+						while (urlIndex < urlCount)
 						{
 							if (GlobalVariables.StopState)
 							{
 								break;
 							}
-							URLExecute(ref i, URLsList, urlCount);
+							URLExecute(ref urlIndex, URLsList, urlCount);
 						}
 					}
 				}
@@ -858,7 +858,7 @@ namespace Website_Emails_Extractor
 			count = SearchEngineUrls.Count;
 			// Set before the search-engine result pages are handed to URLExecute.
 			searchEnginesCount = true;
-			URLExecute(ref i, SearchEngineUrls, count);
+			URLExecute(ref urlIndex, SearchEngineUrls, count);
 
 			// Query still holds the last keyword's query form, so only that keyword's
 			// '+'-separated terms are used for ranking below.
@@ -891,8 +891,6 @@ namespace Website_Emails_Extractor
 				keyLength++;
 				try
 				{
-					// This i is a local that hides the field of the same name; the field used by
-					// URLExecute is untouched.
 					for (int i = 0; i < CompanyUrlnames.Count; i++)
 					{
 						foreach (string keyword in keywordslist)
