@@ -520,7 +520,7 @@ namespace Website_Emails_Extractor
         /// Writes one engine under HKCU\Software\sengines\key with values s0 to s5 and type "1";
         /// CreateSubKey also opens an existing key, so an update overwrites earlier values.
         /// </summary>
-        private void Set_Engine_Registry(string key, string s00, string s11, string s22, string s33, string s44, string s55)
+        private void Set_Engine_Registry(string key, string s0, string s1, string s2, string s3, string s4, string s5)
         {
 
             RegistryKey Register = Registry.CurrentUser;
@@ -532,12 +532,12 @@ namespace Website_Emails_Extractor
             Register.Close();
             Register = SubRegister;
             Register = Register.CreateSubKey(key);
-            Register.SetValue("s0", s00);
-            Register.SetValue("s1", s11);
-            Register.SetValue("s2", s22);
-            Register.SetValue("s3", s33);
-            Register.SetValue("s4", s44);
-            Register.SetValue("s5", s55);
+            Register.SetValue("s0", s0);
+            Register.SetValue("s1", s1);
+            Register.SetValue("s2", s2);
+            Register.SetValue("s3", s3);
+            Register.SetValue("s4", s4);
+            Register.SetValue("s5", s5);
             Register.SetValue("type", "1");
             Register.Close();
             SubRegister.Close();

@@ -208,10 +208,10 @@ namespace Website_Emails_Extractor
                 {
                     GlobalVariables.IsBusy = true;
                     whenBusy();
-                    int tt = 0;
-                    AddURL(URL_textBox.Text, ref tt);
+                    int count = 0;
+                    AddURL(URL_textBox.Text, ref count);
 
-                    if (tt == 0)
+                    if (count == 0)
                     {
                         Nobugz.PatchMsgBox(lstAlertBox.Items[42].ToString());
                         MessageBox.Show(lstAlertBox.Items[21].ToString(), lstAlertBox.Items[36].ToString(),
@@ -320,50 +320,50 @@ namespace Website_Emails_Extractor
 
                 updateprocesspanel.Visible = true;
                 tableLayoutPanel18.RowStyles[3].Height = 38;
-                Thread update1 = new Thread(Update_Engines);
-                update1.Start();
+                Thread updateThread = new Thread(Update_Engines);
+                updateThread.Start();
 
-                while (update1 != null && update1.IsAlive)
+                while (updateThread != null && updateThread.IsAlive)
                     Application.DoEvents();
 
-                update1 = null;
+                updateThread = null;
 
-                RegistryKey registrykey5 = GlobalRegistry.OpenRegistry();
-                RegistryKey registrykey1 = null;
+                RegistryKey productKey = GlobalRegistry.OpenRegistry();
+                RegistryKey extensionsKey = null;
                 try
                 {
-                    registrykey1 = registrykey5.OpenSubKey("Extensions", true);
-                    if (registrykey1 == null)
-                        registrykey1 = registrykey5.CreateSubKey("Extensions");
+                    extensionsKey = productKey.OpenSubKey("Extensions", true);
+                    if (extensionsKey == null)
+                        extensionsKey = productKey.CreateSubKey("Extensions");
 
                     WebPageSource ws = new WebPageSource();
-                    string strk = ws.GetPageSource("http://www.vendor-updates.example/extensionupdate.nbt", false);
+                    string ext = ws.GetPageSource("http://www.vendor-updates.example/extensionupdate.nbt", false);
                     ws = null;
 
-                    if (strk != "")
+                    if (ext != "")
                     {
-                        string[] temp_arrl;
-                        string[] temp_arr = new string[] { "\n", "\r", "\r\n", "\t", " " };
-                        temp_arrl = strk.Split(temp_arr, StringSplitOptions.RemoveEmptyEntries);
-                        strk = "";
-                        foreach (string smaller in temp_arrl) strk += smaller + " ";
-                        registrykey1.SetValue("keywords", strk);
+                        string[] exts;
+                        string[] separators = new string[] { "\n", "\r", "\r\n", "\t", " " };
+                        exts = ext.Split(separators, StringSplitOptions.RemoveEmptyEntries);
+                        ext = "";
+                        foreach (string s in exts) ext += s + " ";
+                        extensionsKey.SetValue("keywords", ext);
                     }
                     else
-                        registrykey1.SetValue("keywords", ".htm .html .asp .aspx .php .xml, .jsp");
-                    registrykey1.Close();
+                        extensionsKey.SetValue("keywords", ".htm .html .asp .aspx .php .xml, .jsp");
+                    extensionsKey.Close();
 
                 }
                 catch
                 {
-                    if(registrykey1 != null)
-                     registrykey1.SetValue("keywords", ".htm .html .asp .aspx .php .xml, .jsp");
+                    if(extensionsKey != null)
+                     extensionsKey.SetValue("keywords", ".htm .html .asp .aspx .php .xml, .jsp");
                 }
                 finally
                 {
-                    if (registrykey1 != null)
-                        registrykey1.Close();
-                    registrykey5.Close();
+                    if (extensionsKey != null)
+                        extensionsKey.Close();
+                    productKey.Close();
                 }
 
                 GlobalListsClass.FillSearchEngines(ref lstSearchEngines);
@@ -386,28 +386,27 @@ namespace Website_Emails_Extractor
             
         }
 
-        private void Set_Engine_Registry(string key, string s00, string s11, string s22, string s33, string s44, string s55)
+        private void Set_Engine_Registry(string key, string s0, string s1, string s2, string s3, string s4, string s5)
         {
-            RegistryKey registry1 = Registry.CurrentUser;
-            registry1 = registry1.OpenSubKey("Software", true);
-            RegistryKey registry2 = registry1.OpenSubKey("sengines", true);
-            if (registry2 == null)
-                registry2 = registry1.CreateSubKey("sengines");
+            RegistryKey softwareKey = Registry.CurrentUser;
+            softwareKey = softwareKey.OpenSubKey("Software", true);
+            RegistryKey enginesKey = softwareKey.OpenSubKey("sengines", true);
+            if (enginesKey == null)
+                enginesKey = softwareKey.CreateSubKey("sengines");
 
-            RegistryKey RegistryKey1;
+            RegistryKey engineKey;
 
-                RegistryKey1 = registry2;
-                RegistryKey1 = RegistryKey1.CreateSubKey(key);
-                RegistryKey1.SetValue("s0", s00);
-                RegistryKey1.SetValue("s1", s11);
-                RegistryKey1.SetValue("s2", s22);
-                RegistryKey1.SetValue("s3", s33);
-                RegistryKey1.SetValue("s4", s44);
-                RegistryKey1.SetValue("s5", s55);
-                RegistryKey1.SetValue("type", "1");
-                RegistryKey1.Close();
-                registry2.Close();
-                registry1.Close();
+                engineKey = enginesKey.CreateSubKey(key);
+                engineKey.SetValue("s0", s0);
+                engineKey.SetValue("s1", s1);
+                engineKey.SetValue("s2", s2);
+                engineKey.SetValue("s3", s3);
+                engineKey.SetValue("s4", s4);
+                engineKey.SetValue("s5", s5);
+                engineKey.SetValue("type", "1");
+                engineKey.Close();
+                enginesKey.Close();
+                softwareKey.Close();
 
         }
 
@@ -418,8 +417,8 @@ namespace Website_Emails_Extractor
             {
                 string key = "";
                 string s0, s1, s2, s3, s4, s5;
-                int x = 0;
-                int x1 = 0;
+                int startIndex = 0;
+                int endIndex = 0;
                 string myInData_string = "";
 
                 WebPageSource wp = new WebPageSource();
@@ -437,54 +436,54 @@ namespace Website_Emails_Extractor
                         s4 = "";
                         s5 = "";
 
-                        x = myInData_string.IndexOf("key=") + ("key=").Length;
-                        x1 = myInData_string.IndexOf("\r\n");
-                        if (x1 > x)
-                            key = myInData_string.Substring(x, x1 - x);
+                        startIndex = myInData_string.IndexOf("key=") + ("key=").Length;
+                        endIndex = myInData_string.IndexOf("\r\n");
+                        if (endIndex > startIndex)
+                            key = myInData_string.Substring(startIndex, endIndex - startIndex);
 
-                        myInData_string = myInData_string.Substring(x1 + 2);
+                        myInData_string = myInData_string.Substring(endIndex + 2);
 
-                        x = myInData_string.IndexOf("s0=") + ("s0=").Length;
-                        x1 = myInData_string.IndexOf("\r\n");
-                        if (x1 > x)
-                            s0 = myInData_string.Substring(x, x1 - x);
+                        startIndex = myInData_string.IndexOf("s0=") + ("s0=").Length;
+                        endIndex = myInData_string.IndexOf("\r\n");
+                        if (endIndex > startIndex)
+                            s0 = myInData_string.Substring(startIndex, endIndex - startIndex);
 
-                        myInData_string = myInData_string.Substring(x1 + 2);
+                        myInData_string = myInData_string.Substring(endIndex + 2);
 
-                        x = myInData_string.IndexOf("s1=") + ("s1=").Length;
-                        x1 = myInData_string.IndexOf("\r\n");
-                        if (x1 > x)
-                            s1 = myInData_string.Substring(x, x1 - x);
+                        startIndex = myInData_string.IndexOf("s1=") + ("s1=").Length;
+                        endIndex = myInData_string.IndexOf("\r\n");
+                        if (endIndex > startIndex)
+                            s1 = myInData_string.Substring(startIndex, endIndex - startIndex);
 
-                        myInData_string = myInData_string.Substring(x1 + 2);
+                        myInData_string = myInData_string.Substring(endIndex + 2);
 
-                        x = myInData_string.IndexOf("s2=") + ("s2=").Length;
-                        x1 = myInData_string.IndexOf("\r\n");
-                        if (x1 > x)
-                            s2 = myInData_string.Substring(x, x1 - x);
+                        startIndex = myInData_string.IndexOf("s2=") + ("s2=").Length;
+                        endIndex = myInData_string.IndexOf("\r\n");
+                        if (endIndex > startIndex)
+                            s2 = myInData_string.Substring(startIndex, endIndex - startIndex);
 
-                        myInData_string = myInData_string.Substring(x1 + 2);
+                        myInData_string = myInData_string.Substring(endIndex + 2);
 
-                        x = myInData_string.IndexOf("s3=") + ("s3=").Length;
-                        x1 = myInData_string.IndexOf("\r\n");
-                        if (x1 > x)
-                            s3 = myInData_string.Substring(x, x1 - x);
+                        startIndex = myInData_string.IndexOf("s3=") + ("s3=").Length;
+                        endIndex = myInData_string.IndexOf("\r\n");
+                        if (endIndex > startIndex)
+                            s3 = myInData_string.Substring(startIndex, endIndex - startIndex);
 
-                        myInData_string = myInData_string.Substring(x1 + 2);
+                        myInData_string = myInData_string.Substring(endIndex + 2);
 
-                        x = myInData_string.IndexOf("s4=") + ("s4=").Length;
-                        x1 = myInData_string.IndexOf("\r\n");
-                        if (x1 > x)
-                            s4 = myInData_string.Substring(x, x1 - x);
+                        startIndex = myInData_string.IndexOf("s4=") + ("s4=").Length;
+                        endIndex = myInData_string.IndexOf("\r\n");
+                        if (endIndex > startIndex)
+                            s4 = myInData_string.Substring(startIndex, endIndex - startIndex);
 
-                        myInData_string = myInData_string.Substring(x1 + 2);
+                        myInData_string = myInData_string.Substring(endIndex + 2);
 
-                        x = myInData_string.IndexOf("s5=") + ("s5=").Length;
-                        x1 = myInData_string.IndexOf("\r\n");
-                        if (x1 > x)
-                            s5 = myInData_string.Substring(x, x1 - x);
+                        startIndex = myInData_string.IndexOf("s5=") + ("s5=").Length;
+                        endIndex = myInData_string.IndexOf("\r\n");
+                        if (endIndex > startIndex)
+                            s5 = myInData_string.Substring(startIndex, endIndex - startIndex);
 
-                        myInData_string = myInData_string.Substring(x1 + 2);
+                        myInData_string = myInData_string.Substring(endIndex + 2);
 
                         Set_Engine_Registry(key, s0, s1, s2, s3, s4, s5);
                     }
@@ -873,7 +872,7 @@ namespace Website_Emails_Extractor
                     string[] openfilenames = openFileDialog1.FileNames;
                     string filestring = "";
                     int filectr = 0;
-                    int ctr1 = 0;
+                    int urlCount = 0;
 
                     foreach (string FileName in openfilenames)
                     {
@@ -888,7 +887,7 @@ namespace Website_Emails_Extractor
                             filestrm = new FileStream(FileName, FileMode.Open, FileAccess.Read);
                             strmreader = new StreamReader(filestrm);
                             filestring = strmreader.ReadToEnd();
-                            AddURL(filestring, ref ctr1);
+                            AddURL(filestring, ref urlCount);
                         }
                         finally
                         {
@@ -899,7 +898,7 @@ namespace Website_Emails_Extractor
                             filestrm = null;
                         }
                     }
-                    if (filectr > 0 && ctr1 == 0)
+                    if (filectr > 0 && urlCount == 0)
                     {
                         Nobugz.PatchMsgBox(lstAlertBox.Items[42].ToString());
                         MessageBox.Show(lstAlertBox.Items[21].ToString(), lstAlertBox.Items[36].ToString(),

@@ -69,7 +69,7 @@ namespace Website_Emails_Extractor
             else
             {
                 int totalUrlCount = 0;
-                string _tempstr = "";
+                string startURL = "";
                 urls_listBox.Invoke(new MethodInvoker(delegate()
                 {
                     totalUrlCount = urls_listBox.Items.Count;
@@ -81,15 +81,15 @@ namespace Website_Emails_Extractor
                     URLsList.Clear();
                     urls_listBox.Invoke(new MethodInvoker(delegate()
                     {
-                        _tempstr = urls_listBox.Items[Urlcount].Text;
+                        startURL = urls_listBox.Items[Urlcount].Text;
                     }));
-                    URLsList.Add(_tempstr);
+                    URLsList.Add(startURL);
                     count = URLsList.Count;
                     index = 0;
                     #region Add 22-10-09
                     main_domain = "";
                     //Extract        "xyz.com"
-                    main_domain = Regex.Match(_tempstr, @"(https?://)([\w\-\.]+)").Value;
+                    main_domain = Regex.Match(startURL, @"(https?://)([\w\-\.]+)").Value;
                     //Clear         "xyz.com"
                     main_domain = Regex.Replace(main_domain, @"https?://", "");
                     int LastIndexOfHostName;

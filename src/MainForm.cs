@@ -867,7 +867,7 @@ namespace Website_Emails_Extractor
 			// This aliases URLsList rather than copying it, so every RemoveAt below also empties
 			// URLsList until it is replaced at the end.
 			CompanyUrlnames = URLsList;
-			List<string> keyWordsplit = new List<string>();
+			List<string> searchTerms = new List<string>();
 
 			foreach (string keyword in keyWordSplit)
 			{
@@ -875,7 +875,7 @@ namespace Website_Emails_Extractor
 				{
 					break;
 				}
-				keyWordsplit.Add(keyword);
+				searchTerms.Add(keyword);
 			}
 			List<string> keywordslist = new List<string>();
 			List<string> validlinks = new List<string>();
@@ -884,10 +884,10 @@ namespace Website_Emails_Extractor
 			// trimmed term to validlinks. For "shoes" the passes test "shoes", "shoe", "sho" and
 			// so on. The pass that trims a term to "" matches every URL, so the loop always ends
 			// by then. URLsList comes out reordered, closest matches first.
-			while (CompanyUrlnames.Count > 0 && keyWordsplit.Count > 0)
+			while (CompanyUrlnames.Count > 0 && searchTerms.Count > 0)
 			{
 				keywordslist.Clear();
-				keywordslist = getkeywordlist(keyWordsplit, keyLength);
+				keywordslist = getkeywordlist(searchTerms, keyLength);
 				keyLength++;
 				try
 				{
