@@ -102,9 +102,8 @@ namespace Website_Emails_Extractor
                 {
                     Lines = regkey2.GetValue("keywords", "").ToString().Split(delim, StringSplitOptions.RemoveEmptyEntries);
                     BlockEmail_List.Clear();
-                    foreach (string linecontent in Lines)
+                    foreach (string Line in Lines)
                     {
-                        string Line = linecontent;
                         BlockEmail_List.Add(Line);
                     }
                     regkey2.Close();
@@ -116,9 +115,8 @@ namespace Website_Emails_Extractor
                 {
                     Lines = regkey2.GetValue("keywords", "").ToString().Split(delim, StringSplitOptions.RemoveEmptyEntries);
                     BlockURL_List.Clear();
-                    foreach (string linecontent in Lines)
+                    foreach (string Line in Lines)
                     {
-                        string Line = linecontent;
                         BlockURL_List.Add(Line);
                     }
                     regkey2.Close();
@@ -130,9 +128,8 @@ namespace Website_Emails_Extractor
                 {
                     Lines = regkey2.GetValue("keywords", "").ToString().Split(delim, StringSplitOptions.RemoveEmptyEntries);
                     MustURL_List.Clear();
-                    foreach (string linecontent in Lines)
+                    foreach (string Line in Lines)
                     {
-                        string Line = linecontent;
                         MustURL_List.Add(Line);
                     }
                     regkey2.Close();
@@ -144,9 +141,8 @@ namespace Website_Emails_Extractor
                 {
                     Lines = regkey2.GetValue("keywords", "").ToString().Split(delim, StringSplitOptions.RemoveEmptyEntries);
                     MustEmail_List.Clear();
-                    foreach (string linecontent in Lines)
+                    foreach (string Line in Lines)
                     {
-                        string Line = linecontent;
                         MustEmail_List.Add(Line);
                     }
                     regkey2.Close();
@@ -158,9 +154,8 @@ namespace Website_Emails_Extractor
                 {
                     Lines = regkey2.GetValue("keywords", "").ToString().Split(delim, StringSplitOptions.RemoveEmptyEntries);
                     Extension_List.Clear();
-                    foreach (string linecontent in Lines)
+                    foreach (string Line in Lines)
                     {
-                        string Line = linecontent;
                         Extension_List.Add(Line);
                     }
                     regkey2.Close();
@@ -183,9 +178,8 @@ namespace Website_Emails_Extractor
             //not test keywords
             lines = mustnotINURLs.Split(delim, StringSplitOptions.RemoveEmptyEntries);
             mustnotINURLs = "";
-            foreach (string linecontent in lines)
+            foreach (string Line in lines)
             {
-                string Line = linecontent;
                 if (!BlockURL_List.Contains(Line))
                 {
                     mustnotINURLs += Line + " ";
@@ -195,9 +189,8 @@ namespace Website_Emails_Extractor
 
             lines = mustnotINEmails.Split(delim, StringSplitOptions.RemoveEmptyEntries);
             mustnotINEmails = "";
-            foreach (string linecontent in lines)
+            foreach (string Line in lines)
             {
-                string Line = linecontent;
                 if (!BlockEmail_List.Contains(Line))
                 {
                     mustnotINEmails += Line + " ";
@@ -208,9 +201,8 @@ namespace Website_Emails_Extractor
             //test keywords
             lines = mustINURLs.Split(delim, StringSplitOptions.RemoveEmptyEntries);
             mustINURLs = "";
-            foreach (string linecontent in lines)
+            foreach (string Line in lines)
             {
-                string Line = linecontent;
                 if (!MustURL_List.Contains(Line))
                 {
                     mustINURLs += Line + " ";
@@ -220,9 +212,8 @@ namespace Website_Emails_Extractor
 
             lines = mustINEmails.Split(delim, StringSplitOptions.RemoveEmptyEntries);
             mustINEmails = "";
-            foreach (string linecontent in lines)
+            foreach (string Line in lines)
             {
-                string Line = linecontent;
                 if (!MustEmail_List.Contains(Line))
                 {
                     mustINEmails += Line + " ";

@@ -227,7 +227,7 @@ namespace Website_Emails_Extractor
         private void ExtractFunctionsWithURL()
         {
             if (!GlobalVariables.StopState)
-                if (DownLoadString != null && DownLoadString.ToString() != "")
+                if (DownLoadString != null && DownLoadString != "")
                 {
                     if (DownLoadString.IndexOf('@') > 0)
                     {
@@ -679,7 +679,7 @@ namespace Website_Emails_Extractor
 
             try
             {
-                string temp_s = this.txtKeyWords.Text.Trim().ToString();
+                string temp_s = this.txtKeyWords.Text.Trim();
                 if (temp_s == "")
                 {
                     Nobugz.PatchMsgBox(new string[] { lstAlertBox.Items[46].ToString() });
@@ -719,7 +719,7 @@ namespace Website_Emails_Extractor
         private void urls_listBox_KeyDown(object sender, KeyEventArgs e)
         {
             // Key value 46 is the Delete key.
-            if (e.KeyValue == 46)
+            if (e.KeyCode == Keys.Delete)
                 deleteonebyone(urls_listBox);
 
         }
@@ -780,7 +780,7 @@ namespace Website_Emails_Extractor
 
         private void lstSearchEngines_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 46)
+            if (e.KeyCode == Keys.Delete)
                 deleteonebyone(lstSearchEngines);
         }
 
@@ -790,7 +790,7 @@ namespace Website_Emails_Extractor
 
         private void lstKeyWords_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 46)
+            if (e.KeyCode == Keys.Delete)
                 deleteonebyone(lstKeyWords);
         }
 

@@ -98,7 +98,7 @@ namespace Website_Emails_Extractor
                                 if (emailExtractors[threadindex].listviewitem.Count > 0)
                                 {
                                     lstURLsList.Items.Add((lstURLsList.Items.Count + 1).ToString(), 5);
-                                    lstURLsList.Items[lstURLsList.Items.Count - 1].SubItems.Add(pageSources[threadindex].URL.ToString());
+                                    lstURLsList.Items[lstURLsList.Items.Count - 1].SubItems.Add(pageSources[threadindex].URL);
                                     lstURLsList.Items[lstURLsList.Items.Count - 1].SubItems.Add(emailExtractors[threadindex].listviewitem.Count.ToString());
                                     lstURLsList.EnsureVisible(lstURLsList.Items.Count - 1);
                                     addinlistview(emailExtractors[threadindex].listviewitem, emailExtractors[threadindex].url);
@@ -106,7 +106,7 @@ namespace Website_Emails_Extractor
                                 else
                                 {
                                     lstURLsList.Items.Add((lstURLsList.Items.Count + 1).ToString(), 5);
-                                    lstURLsList.Items[lstURLsList.Items.Count - 1].SubItems.Add(pageSources[threadindex].URL.ToString());
+                                    lstURLsList.Items[lstURLsList.Items.Count - 1].SubItems.Add(pageSources[threadindex].URL);
                                     lstURLsList.Items[lstURLsList.Items.Count - 1].SubItems.Add("0");
                                     lstURLsList.EnsureVisible(lstURLsList.Items.Count - 1);
                                 }
@@ -507,7 +507,7 @@ namespace Website_Emails_Extractor
         {
             try
             {
-                string s = txtKeyWords.Text.Trim().ToString();
+                string s = txtKeyWords.Text.Trim();
                 if (s == "")
                 {
                     Nobugz.PatchMsgBox(lstAlertBox.Items[46].ToString());
@@ -546,7 +546,7 @@ namespace Website_Emails_Extractor
 
         private void urls_listBox_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 46)
+            if (e.KeyCode == Keys.Delete)
                 deleteonebyone(urls_listBox);
         }
 
@@ -589,13 +589,13 @@ namespace Website_Emails_Extractor
 
         private void lstSearchEngines_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 46)
+            if (e.KeyCode == Keys.Delete)
                 deleteonebyone(lstSearchEngines);
         }
 
         private void lstKeyWords_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 46)
+            if (e.KeyCode == Keys.Delete)
                 deleteonebyone(lstKeyWords);
         }
 

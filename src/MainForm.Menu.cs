@@ -180,38 +180,32 @@ namespace Website_Emails_Extractor
 
         private void tlbFr_Click(object sender, EventArgs e)
         {
-            ToolStripMenuItem oTlbButton = (ToolStripMenuItem)sender;
-            setDefaultLanguage(oTlbButton);
+            setDefaultLanguage((ToolStripMenuItem)sender);
         }
 
         private void tlbEn_Click(object sender, EventArgs e)
         {
-            ToolStripMenuItem oTlbButton = (ToolStripMenuItem)sender;
-            setDefaultLanguage(oTlbButton);
+            setDefaultLanguage((ToolStripMenuItem)sender);
         }
 
         private void tlbDe_Click(object sender, EventArgs e)
         {
-            ToolStripMenuItem oTlbButton = (ToolStripMenuItem)sender;
-            setDefaultLanguage(oTlbButton);
+            setDefaultLanguage((ToolStripMenuItem)sender);
         }
 
         private void tlbPt_Click(object sender, EventArgs e)
         {
-            ToolStripMenuItem oTlbButton = (ToolStripMenuItem)sender;
-            setDefaultLanguage(oTlbButton);
+            setDefaultLanguage((ToolStripMenuItem)sender);
         }
 
         private void tlbEs_Click(object sender, EventArgs e)
         {
-            ToolStripMenuItem oTlbButton = (ToolStripMenuItem)sender;
-            setDefaultLanguage(oTlbButton);
+            setDefaultLanguage((ToolStripMenuItem)sender);
         }
 
         private void tlbHi_Click(object sender, EventArgs e)
         {
-            ToolStripMenuItem oTlbButton = (ToolStripMenuItem)sender;
-            setDefaultLanguage(oTlbButton);
+            setDefaultLanguage((ToolStripMenuItem)sender);
         }
 
         private void mnuDeactivate_Click(object sender, EventArgs e)

@@ -570,7 +570,7 @@ namespace Website_Emails_Extractor
                     {
                         this.startTime = DateTime.Now;
                         this.timer1.Enabled = true;
-                        this.url_status.Text = this.urls_listBox.Items[0].Text.ToString();
+                        this.url_status.Text = this.urls_listBox.Items[0].Text;
                         this.MainThread = new Thread(new ThreadStart(this.URLSearchMethod));
                         this.MainThread.Start();
                     }
@@ -828,8 +828,7 @@ namespace Website_Emails_Extractor
             this.searchEnginesCount = true;
             this.URLExecute(ref this.urlIndex, this.SearchEngineUrls, maxCount);
             string[] words = Query.Split(new char[] { '+' });
-            List<string> KeyWordsList = new List<string>();
-            KeyWordsList = this.URLsList;
+            List<string> KeyWordsList = this.URLsList;
             List<string> limitList = new List<string>();
             foreach (string str in words)
             {
@@ -854,7 +853,7 @@ namespace Website_Emails_Extractor
                     {
                         foreach (string GetString in KeyWordString)
                         {
-                            if (KeyWordsList[k].ToString().Contains(GetString))
+                            if (KeyWordsList[k].Contains(GetString))
                             {
                                 ResultList.Add(KeyWordsList[k]);
                                 KeyWordsList.RemoveAt(k);

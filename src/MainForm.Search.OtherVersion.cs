@@ -898,7 +898,7 @@ namespace Website_Emails_Extractor
 
             // Key 13 is Enter. The key press is suppressed so the text box does not beep or insert
             // a line.
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
                 if (!GlobalVariables.IsBusy)
                 {
                     try
@@ -1084,7 +1084,7 @@ namespace Website_Emails_Extractor
             try
             {
                 // Key 46 is Delete.
-                if (e.KeyValue == 46 && urls_listBox.SelectedItems.Count > 0)
+                if (e.KeyCode == Keys.Delete && urls_listBox.SelectedItems.Count > 0)
                     DeleteURLs();
             }
             catch { }

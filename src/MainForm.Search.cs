@@ -715,7 +715,7 @@ namespace Website_Emails_Extractor
         {
             string temp = URL_textBox.Text;
             // Add Url.
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
                 if (!GlobalVariables.IsBusy)
                 {
                     try
@@ -837,8 +837,7 @@ namespace Website_Emails_Extractor
         {
             try
             {
-                // 46 is the Delete key.
-                if (e.KeyValue == 46 && urls_listBox.SelectedItems.Count > 0)
+                if (e.KeyCode == Keys.Delete && urls_listBox.SelectedItems.Count > 0)
                     DeleteURLs();
             }
             catch
@@ -919,7 +918,6 @@ namespace Website_Emails_Extractor
                 numBusy = threadInitialzed;
             }
 
-            int temp = index;
             GlobalVariables.StopState = false;
             pageSources.Clear();
             emailExtractors.Clear();

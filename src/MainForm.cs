@@ -619,7 +619,7 @@ namespace Website_Emails_Extractor
 						this.timer1.Enabled = true;
 						// Shows the first queued address as the current URL before the worker
 						// thread starts.
-						url_status.Text = urls_listBox.Items[0].Text.ToString();
+						url_status.Text = urls_listBox.Items[0].Text;
 						MainThread = new Thread(new ThreadStart(URLSearchMethod));
 						MainThread.Start();
 					}
@@ -863,10 +863,9 @@ namespace Website_Emails_Extractor
 			// Query still holds the last keyword's query form, so only that keyword's
 			// '+'-separated terms are used for ranking below.
 			string[] keyWordSplit = Query.Split('+');
-			List<string> CompanyUrlnames = new List<string>();
 			// This aliases URLsList rather than copying it, so every RemoveAt below also empties
 			// URLsList until it is replaced at the end.
-			CompanyUrlnames = URLsList;
+			List<string> CompanyUrlnames = URLsList;
 			List<string> searchTerms = new List<string>();
 
 			foreach (string keyword in keyWordSplit)
