@@ -38,7 +38,7 @@ namespace Website_Emails_Extractor
 
         // Read by StartSearch, DoWork and timer1_Tick in MainForm. DoWork saves once runningTime,
         // which timer1 raises by one a second, reaches timeCounter. StartSearch puts the
-        // autoSave<hhmmss>.csv file in location.
+        // autoSave<yyyyMMddHHmmss>.csv file in location.
         internal static bool autoSave = false;
         internal static int timeCounter = 60;
         internal static string location = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
